@@ -1,0 +1,12 @@
+namespace Utilities
+{
+    /// <summary>
+    /// Selects which options page opens first.
+    /// </summary>
+    public enum OptionsForms
+    {
+        ShowGeneralSettingsFirst,
+        ShowNetworkOptionsFirst,
+        ShowEventLogFirst
+    }
+}

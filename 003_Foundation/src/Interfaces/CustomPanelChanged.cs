@@ -1,0 +1,9 @@
+using Foundation.Utilities;
+
+namespace Foundation.Interfaces
+{
+    /// <summary>
+    /// Panels are identified by FormId rather than by name.
+    /// </summary>
+    public delegate void CustomPanelChanged(FormId formId);
+}

@@ -1,0 +1,10 @@
+namespace Foundation.Interfaces
+{
+    /// <summary>
+    /// Builds one control attribute description.
+    /// </summary>
+    public interface IControlAttributeFactory
+    {
+        IControlAttributeInfo CreateControlAttribute();
+    }
+}

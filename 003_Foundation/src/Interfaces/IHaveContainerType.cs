@@ -1,0 +1,10 @@
+namespace Foundation.Interfaces
+{
+    /// <summary>
+    /// Exposes the device container type.
+    /// </summary>
+    public interface IHaveContainerType
+    {
+        DeviceContainerType ContainerType { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Foundation.Interfaces
+{
+    /// <summary>
+    /// Imports content from the clipboard.
+    /// </summary>
+    public interface IImportFromClipboard
+    {
+        void ImportFromClipboardCommand();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Foundation.Interfaces
+{
+    /// <summary>
+    /// Item with a settable name.
+    /// </summary>
+    public interface INameable
+    {
+        string Name { get; set; }
+    }
+}
