@@ -608,9 +608,7 @@ namespace KLOG_NET
 				bool SendMessage = default(bool);
 				if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(sRAddress)))
 				{
-					// Only the stored string changes; the endpoint actually used keeps the address
-					// it had before. Setting the RemoteAddress property instead also rebuilds the
-					// endpoint.
+					// The endpoint is rebuilt below, once the port is known.
 					m_RemoteAddress = Conversions.ToString(RuntimeHelpers.GetObjectValue(sRAddress));
 				}
 				if (m_RemoteAddress.Length == 0)
@@ -626,8 +624,8 @@ namespace KLOG_NET
 				{
 					if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(lRPort)))
 					{
-						// This bypasses the 1 to 65535 range check in RemotePort and does not
-						// rebuild the endpoint. Only 0 is rejected below.
+						// This bypasses the 1 to 65535 range check in RemotePort. Only 0 is
+						// rejected below.
 						this.m_RemotePort = Conversions.ToLong(RuntimeHelpers.GetObjectValue(lRPort));
 					}
 					if (this.m_RemotePort == 0)
@@ -641,6 +639,7 @@ namespace KLOG_NET
 					}
 					else
 					{
+						this.m_RemoteEndPoint = new IPEndPoint(IPAddress.Parse(this.m_RemoteAddress), (int)this.m_RemotePort);
 						// An explicit PriorityNumber takes precedence, so vFac and vLev are
 						// ignored once it has been set.
 						if (!this.m_HasSetPriority)
@@ -725,7 +724,7 @@ namespace KLOG_NET
 								// Header shape: "May 7 14:03:09 <RemoteAddress> KLog.dll ". The
 								// day is not padded, and the host field holds the remote address
 								// rather than the local host.
-								strRFC = mMonth + " " + Strings.Format(DateAndTime.Now, "d") + " " + mTimestamp + " " + m_RemoteAddress + " KLog.dll ";
+								strRFC = mMonth + " " + Strings.Format(DateAndTime.Now, "%d") + " " + mTimestamp + " " + m_RemoteAddress + " KLog.dll ";
 							}
 							// Concatenating null leaves the RFC header out when UseRFC is false.
 							string strMsgTextTEMP = strPriority + strRFC + m_MessageText;
