@@ -1,4 +1,4 @@
-using Foundation.Utilities;
+using Utilities;
 using System.Collections.Generic;
 
 namespace Foundation.Interfaces

@@ -1,4 +1,4 @@
-using Foundation.Utilities;
+using Utilities;
 using System;
 using System.Drawing;
 

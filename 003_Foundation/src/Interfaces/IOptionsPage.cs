@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// One page of the settings dialog.
+   /// </summary>
+   public interface IOptionsPage
+   {
+   }
+}

@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// An item shown in the venue explorer.
+   /// </summary>
+   public interface IVenueExplorerItem
+   {
+   }
+}

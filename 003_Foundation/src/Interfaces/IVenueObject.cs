@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// An object of the venue.
+   /// </summary>
+   public interface IVenueObject
+   {
+   }
+}

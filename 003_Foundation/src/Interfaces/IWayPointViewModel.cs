@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// The view model of one way point of a wire.
+   /// </summary>
+   public interface IWayPointViewModel
+   {
+   }
+}

@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// The event log preferences.
+   /// </summary>
+   public class LogPrefs
+   {
+   }
+}

@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// The type of a processing object.
+   /// </summary>
+   public class ProcessingObjectType
+   {
+   }
+}

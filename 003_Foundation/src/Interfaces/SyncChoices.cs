@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// One synchronisation choice.
+   /// </summary>
+   public class SyncChoices
+   {
+   }
+}

@@ -1,0 +1,9 @@
+namespace Foundation.Interfaces
+{
+   /// <summary>
+   /// The synchronisation preferences.
+   /// </summary>
+   public class SyncPreferences
+   {
+   }
+}
