@@ -381,8 +381,7 @@ namespace Utilities
                {
                if (r.NodeType == XmlNodeType.Element && r.Name == "Panels")
                   {
-                  // One pair object is reused for all panels and added once per FormId, so every
-                  // entry refers to the same instance and shows the last values set.
+                  // The pair holds the current panel's name; each FormId adds a pair of its own.
                   ImportExport.NameIdReplace pair = new ImportExport.NameIdReplace ();
                   while (r.Read ())
                      {
@@ -394,15 +393,14 @@ namespace Utilities
                         {
                         while (r.Read ())
                            {
-                           if (r.Name == "FormId")
+                           if (r.NodeType == XmlNodeType.Element && r.Name == "FormId")
                               {
                               // Moves onto the text node holding the FormId value; an empty FormId
                               // has no text node and is not added.
                               r.Read ();
                               if (r.NodeType == XmlNodeType.Text)
                                  {
-                                 pair.OldId = r.Value;
-                                 val.Add (pair);
+                                 val.Add (new ImportExport.NameIdReplace { OldName = pair.OldName, OldId = r.Value });
                                  }
                               }
                            else if (r.NodeType == XmlNodeType.EndElement && r.Name == "ExtraFormProperties")

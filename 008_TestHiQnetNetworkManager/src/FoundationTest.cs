@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Xml;
 using Foundation;
 using Foundation.Enumerations;
@@ -120,34 +118,9 @@ namespace TestHiQnetNetworkManager
             Assert.IsFalse(SvConstants.Conversions.Contains(eSvUnits.dB, eSvUnits.m));
         }
 
-        /// <summary>
-        /// An IProductInfo whose properties read from a dictionary.
-        /// </summary>
-        private class ProductProxy : RealProxy
-        {
-            private readonly Dictionary<string, object> _values;
-
-            public ProductProxy(Dictionary<string, object> values) : base(typeof(IProductInfo))
-            {
-                _values = values;
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                IMethodCallMessage call = (IMethodCallMessage)msg;
-                object value;
-                _values.TryGetValue(call.MethodName.Replace("get_", ""), out value);
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         private static IProductInfo Product(string name, string className, ushort id)
         {
-            Dictionary<string, object> values = new Dictionary<string, object>
-            {
-                { "ProductName", name }, { "NodeClassName", className }, { "NodeClassID", id }
-            };
-            return (IProductInfo)new ProductProxy(values).GetTransparentProxy();
+            return InterfaceProxy.Create<IProductInfo>("ProductName", name, "NodeClassName", className, "NodeClassID", id);
         }
 
         [TestMethod()]

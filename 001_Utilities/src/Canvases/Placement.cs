@@ -41,9 +41,8 @@ namespace Utilities.Canvases
             {
                 case PlacementStrategy.VerticalStack:
                     {
-                        // The running offset starts at initialLocation.Y and is added to each
-                        // item's current Y, not assigned, so items already away from zero keep
-                        // their own offset.
+                        // The running offset starts at initialLocation.Y and is assigned to each
+                        // item's Y.
                         double placeY = initialLocation.Y;
 
                         // Each item must be both IMovable and ISelectable, or the foreach
@@ -51,7 +50,7 @@ namespace Utilities.Canvases
                         foreach (IMovable item in items)
                         {
                             item.Location = new Point(initialLocation.X + margin.X,
-                                                    item.Location.Y + placeY);
+                                                    placeY);
 
                             // The next item starts below this one by its height plus margin.Y; for
                             // example heights 40 and 60 with margin 10 from Y 0 give offsets 0 and
@@ -67,7 +66,7 @@ namespace Utilities.Canvases
                         {
                             // Same as the vertical case along X, with the margin added to the
                             // fixed Y.
-                            item.Location = new Point(item.Location.X + placeX,
+                            item.Location = new Point(placeX,
                                                     initialLocation.Y + margin.Y);
 
                             placeX += ((ISelectable)item).RectangleBounds.Width + margin.X;

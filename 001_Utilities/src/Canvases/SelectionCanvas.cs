@@ -247,7 +247,7 @@ namespace Utilities.Canvases
 
                 if (!IsMultiSelect)
                 {
-                    SetSelectionFocus(_draggableViewModel, SelectionFocus.Object);
+                    SetSelectionFocus(_draggableViewModel, SelectionFocus.Container);
                 }
 
                 _draggableViewModel = null;

@@ -427,7 +427,7 @@ namespace Utilities.Canvases
                     var containerChild = _draggableViewModel as IContainerChild;
                     
                     // I am in child mode and the item clicked was a canvas - don't drag
-                    bool isCanvasSelectionMode = sc.SelectionFocus == SelectionFocus.Canvas;
+                    bool isCanvasSelectionMode = sc.SelectionFocus == SelectionFocus.Children;
                     // I am in container mode and the item clicked is an empty holder or in a random container
                     bool isContainerMismatch = containerChild != null 
                                                 && containerChild.IsInContainer 
@@ -481,7 +481,7 @@ namespace Utilities.Canvases
             if (child != null)
             {
                 // We are expecting a canvas to move - not a child
-                if (child.SelectionFocus == SelectionFocus.Canvas)
+                if (child.SelectionFocus == SelectionFocus.Children)
                 {
                     return false;
                 }

@@ -87,7 +87,7 @@ namespace Utilities.ViewModels
             // Taken before the call, because DisplayFormForTool fills the field, so the wizard
             // runs only for a freshly created window.
             var newWidow = _logicRuleForm == null;
-            DisplayFormForTool(ref _logicRuleForm, Tools.LogicRule, true, true);
+            DisplayFormForTool(ref _logicRuleForm, Tools.LogicRules, true, true);
             if (newWidow)
             {
                 _logicRuleHelper.RunRuleWizard(_logicRuleForm);
@@ -101,7 +101,7 @@ namespace Utilities.ViewModels
 
         public void ShowVenueRecalls()
         {
-            DisplayFormForTool(ref _venueRecallForm, Tools.VenueRecalls);
+            DisplayFormForTool(ref _venueRecallForm, Tools.VenueRecall);
         }
 
         public void ShowEventLog()

@@ -6,6 +6,10 @@ namespace Foundation.Interfaces
     public enum SelectionFocus
     {
         /// <summary>
+        /// No focus has been set yet
+        /// </summary>
+        None,
+        /// <summary>
         /// The container has focus and not children
         /// </summary>
         Container,
