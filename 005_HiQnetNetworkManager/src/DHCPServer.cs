@@ -140,10 +140,10 @@ namespace HiQnetNetworkManager
         private static bool ReportUDPError(Exception ex)
         {
             EventLog.TeltaNexLog.Log(
-                EventLog.N_A,
-                EventLog.logType.NONE,
-                EventLog.logCategory.USER_ERROR,
-                EventLog.logPriority.WARNING_MESSAGE,
+                0,
+                EventLog.logType.StandardEntry,
+                EventLog.logCategory.generalCategory,
+                EventLog.logPriority.mediumPriority,
                 System.DateTime.Now,
                 "NW Troubleshooter",
                 "Please close all other applications before running Network Troubleshooter." + Environment.NewLine + "Unable to communicate with DHCP servers." + Environment.NewLine + ex.ToString()
@@ -280,10 +280,10 @@ namespace HiQnetNetworkManager
             catch (Exception ex)
             {
                 EventLog.TeltaNexLog.Log(
-                    EventLog.N_A,
-                    EventLog.logType.NONE,
-                    EventLog.logCategory.USER_ERROR,
-                    EventLog.logPriority.WARNING_MESSAGE,
+                    0,
+                    EventLog.logType.StandardEntry,
+                    EventLog.logCategory.generalCategory,
+                    EventLog.logPriority.mediumPriority,
                     System.DateTime.Now,
                     "NW Troubleshooter",
                     ex.ToString()
@@ -308,10 +308,10 @@ namespace HiQnetNetworkManager
                     catch (Exception ex)
                     {
                         EventLog.TeltaNexLog.Log(
-                            EventLog.N_A,
-                            EventLog.logType.NONE,
-                            EventLog.logCategory.USER_ERROR,
-                            EventLog.logPriority.WARNING_MESSAGE,
+                            0,
+                            EventLog.logType.StandardEntry,
+                            EventLog.logCategory.generalCategory,
+                            EventLog.logPriority.mediumPriority,
                             System.DateTime.Now,
                             "NW Troubleshooter",
                             ex.ToString()
@@ -377,10 +377,10 @@ namespace HiQnetNetworkManager
             catch (Exception ex)
             {
                 EventLog.TeltaNexLog.Log(
-                    EventLog.N_A,
-                    EventLog.logType.NONE,
-                    EventLog.logCategory.USER_ERROR,
-                    EventLog.logPriority.WARNING_MESSAGE,
+                    0,
+                    EventLog.logType.StandardEntry,
+                    EventLog.logCategory.generalCategory,
+                    EventLog.logPriority.mediumPriority,
                     System.DateTime.Now,
                     "NW Troubleshooter",
                     ex.ToString()
@@ -403,10 +403,10 @@ namespace HiQnetNetworkManager
                 catch (Exception ex)
                 {
                     EventLog.TeltaNexLog.Log(
-                        EventLog.N_A,
-                        EventLog.logType.NONE,
-                        EventLog.logCategory.USER_ERROR,
-                        EventLog.logPriority.WARNING_MESSAGE,
+                        0,
+                        EventLog.logType.StandardEntry,
+                        EventLog.logCategory.generalCategory,
+                        EventLog.logPriority.mediumPriority,
                         System.DateTime.Now,
                         "NW Troubleshooter",
                         ex.ToString()

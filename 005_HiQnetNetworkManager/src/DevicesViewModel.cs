@@ -913,9 +913,9 @@ namespace HiQnetNetworkManager
 			}
 			catch (Exception exc)
 			{
-				const EventLog.logType warnLog = EventLog.logType.Warning;
-				const EventLog.logCategory commsAttr = EventLog.logCategory.Communications;
-				const EventLog.logPriority priority = EventLog.logPriority.MediumPriority;
+				const EventLog.logType warnLog = EventLog.logType.StandardEntry;
+				const EventLog.logCategory commsAttr = EventLog.logCategory.commsCategory;
+				const EventLog.logPriority priority = EventLog.logPriority.mediumPriority;
 				EventLog.TeltaNexLog.Log(0, warnLog, commsAttr, priority, System.DateTime.Now, "Saving File", "Could not save " + message.Pathname + System.Environment.NewLine + exc.ToString());
 			}
 		}

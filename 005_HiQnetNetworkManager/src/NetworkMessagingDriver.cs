@@ -633,7 +633,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "ApplyDeviceEdits", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "ApplyDeviceEdits", ex.ToString());
             }
         }
 
@@ -683,7 +683,7 @@ namespace HiQnetNetworkManager
                                 Exception ex = SafeOpenTCPConnection(tcpNetInfo.IPAddr);
                                 if (ex != null)
                                 {
-                                    TeltaNexLog.Log(_localHiQnetID, logType.ERROR, logCategory.NETWORK, logPriority.MEDIUM, DateTime.Now, "Network failure", ex.ToString());
+                                    TeltaNexLog.Log(_localHiQnetID, logType.StandardEntry, logCategory.commsCategory, logPriority.mediumPriority, DateTime.Now, "Network failure", ex.ToString());
                                 }
                             }
                         }
@@ -692,7 +692,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "AdapterInfo_AdapterListChanged", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "AdapterInfo_AdapterListChanged", ex.ToString());
             }
         }
 
@@ -728,7 +728,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_router_NetworkConnectionActive", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_router_NetworkConnectionActive", ex.ToString());
             }
         }
 
@@ -748,7 +748,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_router_NetworkConnectionInactive", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_router_NetworkConnectionInactive", ex.ToString());
             }
         }
 
@@ -768,7 +768,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_router_NetworkNodeAddressConflict", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_router_NetworkNodeAddressConflict", ex.ToString());
             }
         }
 
@@ -784,7 +784,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveGetNetworkInfo", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveGetNetworkInfo", ex.ToString());
             }
         }
 
@@ -810,7 +810,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveGetNetworkInfoRequest", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveGetNetworkInfoRequest", ex.ToString());
             }
         }
 
@@ -824,7 +824,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveGoodbye", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveGoodbye", ex.ToString());
             }
         }
 
@@ -888,7 +888,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveDiscoInfo", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveDiscoInfo", ex.ToString());
             }
         }
 
@@ -905,7 +905,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveDisco", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveDisco", ex.ToString());
             }
         }
 
@@ -955,7 +955,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveGetAttributes", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveGetAttributes", ex.ToString());
             }
         }
 
@@ -1054,7 +1054,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "_messaging_ReceiveGetAttributesInfo", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "_messaging_ReceiveGetAttributesInfo", ex.ToString());
             }
         }
 
@@ -1123,7 +1123,7 @@ namespace HiQnetNetworkManager
             }
             catch (Exception ex)
             {
-                TeltaNexLog.Log(0, logType.ERROR, logCategory.NETWORK, logPriority.HIGH, DateTime.Now, "PulseMessage", ex.ToString());
+                TeltaNexLog.Log(0, logType.StandardEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "PulseMessage", ex.ToString());
             }
         }
         #region ISynchronizeInvoke implementation

@@ -164,10 +164,10 @@ namespace HiQnetNetworkManager
                 // Any failure is logged and the frame is dropped; nothing is rethrown to the
                 // caller.
                 TeltaNexLog.Log(
-                    logDevices.eOSAPI,
-                    logType.eError,
-                    logCategory.eOS,
-                    logPriority.eNotify,
+                    0,
+                    logType.StandardEntry,
+                    logCategory.commsCategory,
+                    logPriority.mediumPriority,
                     DateTime.Now,
                     "UDPTransport:OutboundPut",
                     e.ToString()
