@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using TELTANEX.VALRIBEX.HID;
-using TELTANEX.VALRIBEX.Utilities;
 using TELTANEX.VALRIBEX.Networking;
 using System.Windows.Forms;
 

@@ -10,17 +10,38 @@ namespace TELTANEX.VALRIBEX.Networking
 
 	// NONPORTABLE - CONTAINS CONTROLS 
 
-	public interface IIQMessaging : ISynchronizeInvoke
+	/// <summary>
+	/// The messages the network manager's driver sends and receives.
+	/// </summary>
+	public interface IIQMessaging
 	{
-		#region Public Properties
-		IQTrace TraceForm{get;}
-		IQNetAddress MyAddress{get;}
-		bool NetworkTrace{get;set;}
-		#endregion
-		#region Public Methods
-		void StartNetworkTrace(IntPtr parentHWnd);
-		void StopNetworkTrace();
-		#endregion
+		event IQMessaging.ReceiveDiscoHandler ReceiveDisco;
+		event IQMessaging.ReceiveDiscoHandler ReceiveDiscoInfo;
+		event IQMessaging.ReceiveDiscoHandler ReceiveDiscoFailSafe;
+		event IQMessaging.ReceiveGetAttributesHandler ReceiveGetAttributes;
+		event IQMessaging.ReceiveGetAttributesInfoHandler ReceiveGetAttributesInfo;
+		event IQMessaging.ReceiveGetNetworkInfoHandler ReceiveGetNetworkInfo;
+		event IQMessaging.ReceiveGetNetworkInfoRequestHandler ReceiveGetNetworkInfoRequest;
+		event IQMessaging.ReceiveGoodbyeHandler ReceiveGoodbye;
+		event IQMessaging.ReceiveHelloHandler ReceiveHelloQuery;
+		event IQMessaging.ReceiveHelloHandler ReceiveHelloInfo;
+		event IQMessaging.ReceiveHelloHandler ReceiveHelloError;
+		void Start(int meterSubscriptionRate);
+		void Stop();
+		bool SendGoodbye(IQNetAddress Dest);
+		bool SendHello(IQNetAddress dest, ushort sessionNo);
+		bool SendHelloInfo(IQNetAddress dest, ushort localSessionNo, ushort remoteSessionNo);
+		bool SendDisco(IQNetAddress Dest, ushort RequestedKeepAliveRate);
+		bool SendDiscoInfo(IQNetAddress Dest, ushort RequestedKeepAliveRate);
+		bool SendGetNetworkInfoRequest(GUID_BLOCK_TYPE Guid, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendGetNetworkInfo(GUID_BLOCK_TYPE Guid, ArrayList NetworkInfoData, IQNetAddress Dest);
+		bool SendGetAttributes(ushort[] Attributes, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendGetAttributesInfo(ATTRIB_DATA[] Attributes, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendSetAttributes(ATTRIB_DATA[] Attributes, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendSvSubscribeAll(IQNetAddress Address, byte Type, ushort Rate, bool initialUpdate, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendSetAddress(byte[] SerialNr, ushort NewNode, NETWORK_ID NetID, INetInfo NetInfo, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendLocate(ushort time, GUID_BLOCK_TYPE guid, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
+		bool SendReset(IQNetAddress Dest, IQNetAddress Src, GUID_BLOCK_TYPE Guid, ushort Flags);
 	}
 
 	public partial class IQMessaging : IIQMessaging
@@ -86,16 +107,15 @@ namespace TELTANEX.VALRIBEX.Networking
 			_bNetworkTrace = false;
 		}
 
-		public void AddTraceItem(IQFRAME Frame)
+		public void AddTraceItem(IQFRAME Frame, IQTrace.IQDirection Dir = IQTrace.IQDirection.SEND)
 		{
 			IQTrace.IQTraceMessageItem item = null; 
 
 			if (_TraceForm != null )
 			{
 				item = new IQTrace.IQTraceMessageItem();
-				// Every item traced here is marked as sent; this method is only called from the
-				// send path shown.
-				item._Dir = IQTrace.IQDirection.SEND;
+				// The send path traces with the default direction, the dispatch thread as received.
+				item._Dir = Dir;
 				item._sMessageName = this.MessageName(Frame.Header.Method);
 				item._nLength = Frame.Header.TotalPacketLength;
 				item._From = Frame.Header.Src;
@@ -800,7 +820,6 @@ namespace TELTANEX.VALRIBEX.Networking
 		#endregion 
 
         #endregion
-		public delegate void ReceiveFlashWriteHandler(FlashWriteMessage message);
         public event ReceiveFlashWriteHandler ReceiveFlashWrite
         {
             // The event stores handlers in a private delegate field, so subscribing and removing
@@ -816,7 +835,6 @@ namespace TELTANEX.VALRIBEX.Networking
             remove { di -= value; }
         }
 
-        public delegate void ReceiveACKHandler(uint pktCounter);
         public event ReceiveACKHandler ReceiveACK
         {
             add { dj += value; }

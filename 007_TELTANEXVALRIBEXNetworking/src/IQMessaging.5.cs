@@ -92,7 +92,6 @@ namespace TELTANEX.VALRIBEX.Networking
         public delegate void ReceiveMultiSvSubscribeHandler(SUBSCRIBE_DATA[] List, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
         public delegate void ReceiveMultiSvGetInfoHandler(SV_DATA_VAL[] SVs, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
         public delegate void ReceiveMultiSvSubscribeStringHandler(IQNetAddress Address, ushort[] SubscriptionList, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
-        public delegate void ReceiveCableDiagInfoHandler(IQNetHeader Header, cableDiag_data[] diag, GUID_BLOCK_TYPE guid);
         public delegate void ReceiveMultiSvGetPercentInfoHandler(SV_DATA_PERCENT[] SVs, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
         public delegate void ReceiveMultiSvGetPercentHandler(ushort[] SVs, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
         public delegate void ReceiveMultiSvSetPercentHandler(SV_DATA_PERCENT[] SVs, IQNetAddress Dest, IQNetAddress Src, ushort Flags);
@@ -329,7 +328,7 @@ namespace TELTANEX.VALRIBEX.Networking
         private static bool IsMethodHelloQuery(IQNetHeader header)
         {
             // Only a Hello without the INFORMATION flag is a query; a Hello reply carries INFO.
-            return (header.Method == (ushort)METHODS.IQMSG_HELLO && (FLAGS.IQMSGFLAG_INFORMATION & header.Flags) == 0);
+            return (header.Method == (ushort)METHODS.IQNETWORK_HELLO && (FLAGS.IQMSGFLAG_INFORMATION & header.Flags) == 0);
         }
 
         /// <summary>
@@ -368,7 +367,7 @@ namespace TELTANEX.VALRIBEX.Networking
         {
             // A Hello or Discovery with a nonzero session number is not exempt here and keeps its
             // session.
-            return ((Frame.Header.Method == (ushort)METHODS.IQMSG_HELLO || Frame.Header.Method == (ushort)METHODS.IQMSG_DISCOVERY) &&
+            return ((Frame.Header.Method == (ushort)METHODS.IQNETWORK_HELLO || Frame.Header.Method == (ushort)METHODS.IQNETWORK_DISCO) &&
                 Frame.Header.SessionNo == 0);
         }
 
@@ -383,7 +382,7 @@ namespace TELTANEX.VALRIBEX.Networking
             // when sent as a broadcast.
             return header.Method == (ushort)METHODS.IQMSG_GET_NODE_INFO ||
                     (IsMessageBroadcast(header) && (header.Method == (ushort)METHODS.IQMSG_RESET ||
-                                                    header.Method == (ushort)METHODS.IQMSG_BRIDGING ||
+                                                    header.Method == (ushort)METHODS.IQNETWORK_QNETBRIDGING ||
                                                     header.Method == (ushort)METHODS.IQMSG_RECALL_VENUE));
         }
 

@@ -1,8 +1,5 @@
 using System;
 using Utilities;
-using Router;
-using Transport;
-using HIDClient;
 using System.Threading;
 using System.ComponentModel;
 using TELTANEX.VALRIBEX;
@@ -20,7 +17,7 @@ namespace TELTANEX.VALRIBEX.Networking
     {
         #region Instance Members
         private Thread _DispatchThread = null;
-        private GUIConnection _GUIConnection = null;
+        private Router.GUIConnection _GUIConnection = null;
         public IQTrace _TraceForm = null;
         private bool _bNetworkTrace;
         private bool _bQuitting = false;
