@@ -1,9 +1,7 @@
 using Caliburn.Micro;
 using Foundation;
 using Foundation.Interfaces;
-using TELTANEX.VALRIBEX.Messaging;
 using TELTANEX.VALRIBEX.Networking;
-using TELTANEX.VALRIBEX.Public;
 using System;
 using System.Collections.Generic;
 using System.Linq;

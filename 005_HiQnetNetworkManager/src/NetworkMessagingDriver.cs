@@ -9,7 +9,6 @@ using EventLog;
 using Foundation;
 using Foundation.Interfaces;
 using TELTANEX.VALRIBEX.Networking;
-using TELTANEX.VALRIBEX.Networking.IQMessaging;
 using Utilities;
 using Application = System.Windows.Forms.Application;
 
@@ -537,7 +536,7 @@ namespace HiQnetNetworkManager
                     var attributes = new ATTRIB_DATA[numAttribs];
                     var i = 0;
                     if (device.IsDirtyDeviceName)
-                        attributes[i++] = new ATTRIB_DATA(eNmAttributes.NM_ATTRIB_NAME,
+                        attributes[i++] = new ATTRIB_DATA(eNmAttributes.NM_NAME,
                                                           eSvValueTypes.eSV_String, device.DeviceName);
                     if (device.IsDirtyVenueData)
                     {
@@ -612,7 +611,7 @@ namespace HiQnetNetworkManager
                     {
                         var attributes = new[]
                                              {
-                                                 new ATTRIB_DATA(eNmAttributes.NM_ATTRIB_ID_AC0T, eSvValueTypes.eSV_Bool
+                                                 new ATTRIB_DATA(eNmAttributes.NM_NODE_ID_RANDOM, eSvValueTypes.eSV_Bool
                                                                  , (byte)0),
                                              };
                         _messaging.SendSetAttributes(attributes, destAddress, srcAddress, 0);

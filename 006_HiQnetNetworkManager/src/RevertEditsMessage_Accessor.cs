@@ -1,15 +1,5 @@
 using System;
 using Foundation;
-using Foundation.Collection;
-using Foundation.Data;
-using Foundation.Diagnostics;
-using Foundation.Networking.Interfaces;
-using Foundation.Networking;
-using Foundation.Networking.Shared.STPPackets;
-using Networking;
-using Networking.HiQnetPackets;
-using Networking.XML;
-using Networking.UsbHelpers;
 
 namespace HiQnetNetworkManager
 {

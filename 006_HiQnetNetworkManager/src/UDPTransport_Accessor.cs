@@ -50,7 +50,7 @@ namespace HiQnetNetworkManager
         /// target.
         /// </summary>
         [ShadowingAttribute("Start@1")]
-        public override bool Start(System.Collections.Hashtable startupParams)
+        public bool Start(System.Collections.Hashtable startupParams)
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -62,7 +62,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("Stop@0")]
-        public override bool Stop()
+        public bool Stop()
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -73,7 +73,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("CanRouteHaveGUARMessages")]
-        public override bool CanRouteHaveGUARMessages
+        public bool CanRouteHaveGUARMessages
         {
             // Properties are reached through their compiler-generated get_ accessor method, so the
             // getter name must stay get_CanRouteHaveGUARMessages.
@@ -89,7 +89,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("GetNetInfo@1")]
-        public override INetInfo GetNetInfo(ushort nodeAddr)
+        public INetInfo GetNetInfo(ushort nodeAddr)
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -103,7 +103,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("GetNetworkType@0")]
-        public override NETWORK_ID GetNetworkType()
+        public NETWORK_ID GetNetworkType()
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -113,7 +113,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("GetMaxPayload@1")]
-        public override uint GetMaxPayload(ushort nodeAddress)
+        public uint GetMaxPayload(ushort nodeAddress)
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -126,7 +126,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("GetGuidForNode@1")]
-        public override GUID_BLOCK_TYPE GetGuidForNode(ushort nodeAddress)
+        public GUID_BLOCK_TYPE GetGuidForNode(ushort nodeAddress)
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -138,7 +138,7 @@ namespace HiQnetNetworkManager
         }
 
         [ShadowingAttribute("SetDeviceNoOffline@1")]
-        public override void SetDeviceNoOffline(bool enabled)
+        public void SetDeviceNoOffline(bool enabled)
         {
             Type[] paramTypes;
             object[] paramValues;
@@ -153,7 +153,7 @@ namespace HiQnetNetworkManager
         /// The frame is handed to the target as is; queueing or sending is up to the transport.
         /// </summary>
         [ShadowingAttribute("OutboundPut@1")]
-        public override void OutboundPut(IQFRAME FrameIn)
+        public void OutboundPut(IQFRAME FrameIn)
         {
             Type[] paramTypes;
             object[] paramValues;

@@ -68,61 +68,64 @@ namespace TestHiQnetNetworkManager
             DeviceStatus actual;
             IDeviceModel deviceModel;
 
-            // With no TCP connection every transition below lands in Error until the flag is set
-            // to true.
+            // Without a TCP connection a device whose attributes arrived stays discovering; once
+            // the flag is set to true, the connection completes its discovery.
             mockTcp = new MockTCPConnectionStatus() { FakeTCPConnectionMade = false };
 
             target = new DeviceModelFSM(devicesViewModel, mockTcp);
 
-            //passo il messaggio Receive quando non c'è connessione
-            deviceStatus = DeviceStatus.Disconnected;
-            deviceTransition = DeviceTransition.Receive;
-            deviceModel = new DevicesModel(_events);   //solo per non avere null nel mio test
-            expected = DeviceStatus.Error;
+            // The first disco of a new device starts its discovery.
+            deviceStatus = DeviceStatus.InitializingStatus;
+            deviceTransition = DeviceTransition.DiscoReceived;
+            deviceModel = new DevicesModel(_events);   // a device with no conflicts and no password
+            expected = DeviceStatus.DiscoveringStatus;
             // Each step feeds the previous result back in as the new status, so the steps form one
-            // path: Disconnected, Error, Error, Error, ConnectedUnregistered, Registering,
-            // Disconnected; a wrong state stops the test there.
+            // path: Initializing, Discovering, Discovering, Discovering, Discovered, Initializing,
+            // Discovering, HiQnet conflict; a wrong state stops the test there.
             actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
             Assert.AreEqual(expected, actual);
 
-            //passo il messaggio Refused quando non c'è connessione
-            deviceTransition = DeviceTransition.Refused;
-            expected = DeviceStatus.Error;
-            // Error persists under Refused while disconnected.
+            // Attributes without a TCP connection leave it discovering.
+            deviceTransition = DeviceTransition.AttributesReceived;
+            expected = DeviceStatus.DiscoveringStatus;
+            deviceStatus = actual;
+            actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
+            Assert.AreEqual(expected, actual);
+            Assert.IsTrue(deviceModel.AttributesReceived);
+
+            // So does a further disco while there is no connection.
+            deviceTransition = DeviceTransition.DiscoReceived;
+            expected = DeviceStatus.DiscoveringStatus;
             deviceStatus = actual;
             actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
             Assert.AreEqual(expected, actual);
 
-            //passo il messaggio LoadSuccess quando non c'è connessione
-            deviceTransition = DeviceTransition.LoadSuccess;
-            expected = DeviceStatus.Error;
-            deviceStatus = actual;
-            actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
-            Assert.AreEqual(expected, actual);
-
-            //passo il messaggio Refused quando c'è connessione
+            // The connection, with the attributes already in, completes the discovery.
             mockTcp.FakeTCPConnectionMade = true;
-            // The mock was switched to connected just above; the same Refused from Error now gives
-            // ConnectedUnregistered.
-            deviceTransition = DeviceTransition.Refused;
-            expected = DeviceStatus.ConnectedUnregistered;
+            deviceTransition = DeviceTransition.TCPConnectionMade;
+            expected = DeviceStatus.DiscoveredStatus;
             deviceStatus = actual;
             actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
             Assert.AreEqual(expected, actual);
 
-            //passo il messaggio LoadTimeOut quando sono connesso ma non registrato
-            deviceTransition = DeviceTransition.LoadTimeOut;
-            // LoadTimeOut while connected but unregistered starts registration.
-            expected = DeviceStatus.Registering;
+            // Losing the route starts over and asks for the attributes again.
+            deviceTransition = DeviceTransition.RouteRemoved;
+            expected = DeviceStatus.InitializingStatus;
+            deviceStatus = actual;
+            actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
+            Assert.AreEqual(expected, actual);
+            Assert.IsFalse(deviceModel.AttributesReceived);
+
+            // A new route makes it discovering again.
+            deviceTransition = DeviceTransition.RouteAdded;
+            expected = DeviceStatus.DiscoveringStatus;
             deviceStatus = actual;
             actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
             Assert.AreEqual(expected, actual);
 
-            //passo il messaggio RegisterTimeOut durante la registrazione
-            deviceTransition = DeviceTransition.RegisterTimeOut;
-            // A registration timeout drops the device back to Disconnected, closing the loop to
-            // the starting state.
-            expected = DeviceStatus.Disconnected;
+            // Another node with its HiQnet address puts it in conflict.
+            deviceTransition = DeviceTransition.HiQnetAddressConflicted;
+            expected = DeviceStatus.HiQnetConflictStatus;
             deviceStatus = actual;
             actual = target.Consume(deviceStatus, deviceTransition, deviceModel);
             Assert.AreEqual(expected, actual);

@@ -96,12 +96,12 @@ namespace TestHiQnetNetworkManager
                     new ATTRIB_DATA(eNmAttributes.NM_DEVICE_STATE, eSvValueTypes.eSV_Uint32, (uint)254),
                     new ATTRIB_DATA(eNmAttributes.VENUE_NM_CONTAINER_POSITION, eSvValueTypes.eSV_Uint16, (ushort)99)
                 }, Me, Device, 0);
-                ATTRIB_DATA[] attributes = (ATTRIB_DATA[])(object)Next(got);
-                Assert.AreEqual((ushort)eNmAttributes.NM_NAME, attributes[0].ID);
-                Assert.AreEqual("Amp", attributes[0].Val);
-                CollectionAssert.AreEqual(serial.Guid, (byte[])attributes[1].Val);
-                Assert.AreEqual(254u, (uint)attributes[2].Val);
-                Assert.AreEqual((ushort)99, (ushort)attributes[3].Val);
+                ATTRIB_DATA[] values = (ATTRIB_DATA[])(object)Next(got);
+                Assert.AreEqual((ushort)eNmAttributes.NM_NAME, values[0].ID);
+                Assert.AreEqual("Amp", values[0].Val);
+                CollectionAssert.AreEqual(serial.Guid, (byte[])values[1].Val);
+                Assert.AreEqual(254u, (uint)values[2].Val);
+                Assert.AreEqual((ushort)99, (ushort)values[3].Val);
 
                 m.SendGetNetworkInfo(serial, new ArrayList { new NetworkInfoInterfaceData(1472, 1, DeviceNet) }, Me);
                 e = Next(got);

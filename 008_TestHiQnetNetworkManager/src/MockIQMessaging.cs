@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using Foundation.Interfaces;
 using TELTANEX.VALRIBEX.Networking;
 using Utilities;
-using TELTANEX.VALRIBEX.Networking.Common;
 
 
 

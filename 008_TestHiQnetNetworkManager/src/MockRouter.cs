@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using TELTANEX.VALRIBEX.Networking;
-using TELTANEX.VALRIBEX.Networking.Router;
+using static TELTANEX.VALRIBEX.Networking.Router;
 
 namespace TestHiQnetNetworkManager
 {

@@ -590,15 +590,15 @@ namespace TestHiQnetNetworkManager
             VenueData venue = new VenueData { ContainerName = "nmdtest_containername" };
             ATTRIB_DATA[] attributes = new ATTRIB_DATA[]
                                            {
-                                               new ATTRIB_DATA(eNmAttributes.NM_CLASS_NAME, eSvValueTypes.UTF8_STRING_TYPE, "nmdtest_classname"),
-                                               new ATTRIB_DATA(eNmAttributes.NM_NAME, eSvValueTypes.UTF8_STRING_TYPE, "nmdtest_name"),
-                                               new ATTRIB_DATA(eNmAttributes.NM_ADMIN_PASSWORD, eSvValueTypes.BINARY_BLOCK_TYPE, new byte[0]),
-                                               new ATTRIB_DATA(eNmAttributes.NM_CONFIGURATION_STATE, eSvValueTypes.BINARY_BLOCK_TYPE, new byte[0]),
-                                               new ATTRIB_DATA(eNmAttributes.NM_SOFTWARE_VERSION, eSvValueTypes.UTF8_STRING_TYPE, "nmdtest_version"),
-                                               new ATTRIB_DATA(eNmAttributes.NM_SERIAL_NR, eSvValueTypes.BINARY_BLOCK_TYPE, Guid.NewGuid().ToByteArray()),
-                                               new ATTRIB_DATA(eNmAttributes.NM_DEVICE_STATE, eSvValueTypes.INT_4_TYPE, (UInt32)254),
-                                               new ATTRIB_DATA(eNmAttributes.VENUE_NM_CONTAINER_NAME, eSvValueTypes.BINARY_BLOCK_TYPE, venue.Serialize()), 
-                                               new ATTRIB_DATA(eNmAttributes.VENUE_NM_CONTAINER_POSITION, eSvValueTypes.U_INT_2_TYPE, (UInt16)99) 
+                                               new ATTRIB_DATA(eNmAttributes.NM_CLASS_NAME, eSvValueTypes.eSV_String, "nmdtest_classname"),
+                                               new ATTRIB_DATA(eNmAttributes.NM_NAME, eSvValueTypes.eSV_String, "nmdtest_name"),
+                                               new ATTRIB_DATA(eNmAttributes.NM_ADMIN_PASSWORD, eSvValueTypes.eSV_RAW, new byte[0]),
+                                               new ATTRIB_DATA(eNmAttributes.NM_CONFIGURATION_STATE, eSvValueTypes.eSV_RAW, new byte[0]),
+                                               new ATTRIB_DATA(eNmAttributes.NM_SOFTWARE_VERSION, eSvValueTypes.eSV_String, "nmdtest_version"),
+                                               new ATTRIB_DATA(eNmAttributes.NM_SERIAL_NR, eSvValueTypes.eSV_RAW, Guid.NewGuid().ToByteArray()),
+                                               new ATTRIB_DATA(eNmAttributes.NM_DEVICE_STATE, eSvValueTypes.eSV_Uint32, (UInt32)254),
+                                               new ATTRIB_DATA(eNmAttributes.NM_ATTRIB_VENUE_DATA, eSvValueTypes.eSV_RAW, venue.Serialize()), 
+                                               new ATTRIB_DATA(eNmAttributes.VENUE_NM_CONTAINER_POSITION, eSvValueTypes.eSV_Uint16, (UInt16)99) 
                                            };
             IQNetAddress src = new IQNetAddress(localHiQnetID);
             IQNetAddress dest = new IQNetAddress(srcNodeId);

@@ -170,7 +170,7 @@ namespace HiQnetNetworkManager.Resources
         /// built over a real instance first.
         /// </summary>
         [ShadowingAttribute("MeasureOverride@1")]
-        public override System.Windows.Size MeasureOverride(System.Windows.Size constraint)
+        public System.Windows.Size MeasureOverride(System.Windows.Size constraint)
         {
             Type[] paramTypes;
             object[] paramValues;
