@@ -70,7 +70,7 @@ namespace HiQnetNetworkManager
 						{
 							RequestNetworkInfoMessage message = new RequestNetworkInfoMessage()
 							{
-								NodeID = SortableHiQnetID,
+								NodeID = this.NodeID,
 								Guid = new GUID_BLOCK_TYPE(SerialNumber.ToByteArray())
 							};
 							_events.Publish(message);
@@ -670,7 +670,7 @@ namespace HiQnetNetworkManager
 		{
 			StringBuilder deviceCSVText = new StringBuilder();
 
-			deviceCSVText.Append(MACAddress.ToString());
+			deviceCSVText.Append(MACAddress);
 			deviceCSVText.Append(",");
 
 			deviceCSVText.Append(((IsDHCP == true) ? true : false).ToString());
@@ -1055,7 +1055,7 @@ namespace HiQnetNetworkManager
 			_events.Publish(new SendLocateToDeviceMessage()
 			{
 				SerialNumber = SerialNumber,
-				HiQnetID = SortableHiQnetID,
+				HiQnetID = this.NodeID,
 				LocateTimeMS = (ushort)((value == true) ? 0xffff : 0x0000)
 			});
 		}
