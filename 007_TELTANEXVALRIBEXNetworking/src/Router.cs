@@ -356,12 +356,15 @@ namespace TELTANEX.VALRIBEX.Networking
                 {
                     // Not every platform reports DHCP; such an adapter counts as static.
                 }
+                // A MAC is six bytes; an adapter without one (loopback on some platforms) gets zeros.
+                byte[] mac = nic.GetPhysicalAddress().GetAddressBytes();
+                Array.Resize(ref mac, Math.Max(mac.Length, 6));
                 foreach (UnicastIPAddressInformation address in properties.UnicastAddresses)
                 {
                     if (address.Address.AddressFamily != AddressFamily.InterNetwork)
                         continue;
                     IPAddress mask = address.IPv4Mask ?? IPAddress.Broadcast;
-                    TCPIPNetworkInfo info = new TCPIPNetworkInfo(nic.GetPhysicalAddress().GetAddressBytes(), dhcp, address.Address, mask, gateway);
+                    TCPIPNetworkInfo info = new TCPIPNetworkInfo(mac, dhcp, address.Address, mask, gateway);
                     NetworkInfoInterfaceData data = new NetworkInfoInterfaceData(IQTCP.MAX_MESSAGE_SIZE, (byte)NETWORK_ID.ANY, info);
                     data.DHCPServerIPAddressList = dhcpServers;
                     adapters.Add(data);

@@ -89,8 +89,10 @@ namespace TestHiQnetNetworkManager
             }
         }
 
-        [TestMethod()]
-        public void DevicesAreDiscoveredAndListedOverLoopbackTest()
+        /// <summary>
+        /// The real driver started on 127.0.0.1 over the real stack.
+        /// </summary>
+        private void StartOnLoopback()
         {
             NetworkMessagingDriver.DestroyMockInstance();
             SerializedEvents events = new SerializedEvents();
@@ -103,7 +105,12 @@ namespace TestHiQnetNetworkManager
             _devices = new DevicesViewModel(events);
             _dashboard = new DashboardViewModel(events);
             NetworkMessagingDriver.Instance.Startup(new[] { IPAddress.Parse("127.0.0.1") });
+        }
 
+        [TestMethod()]
+        public void DevicesAreDiscoveredAndListedOverLoopbackTest()
+        {
+            StartOnLoopback();
             Device left = new Device(DeviceSettings.Parse(new[] { "ip=127.0.0.2", "node=7", "name=Left", "class=Test Amp", "mac=02-00-00-00-00-07" }));
             Device right = new Device(DeviceSettings.Parse(new[] { "ip=127.0.0.3", "node=8", "name=Right", "class=Test Mixer", "mac=02-00-00-00-00-08" }));
             left.Start();
@@ -129,6 +136,28 @@ namespace TestHiQnetNetworkManager
             {
                 left.Stop();
                 right.Stop();
+            }
+        }
+
+        [TestMethod()]
+        public void DHCPServerIsDetectedOnLoopbackTest()
+        {
+            DHCPServerStandIn.Server dhcp = new DHCPServerStandIn.Server(IPAddress.Parse("127.0.0.9"), IPAddress.Parse("255.0.0.0"), 3600);
+            dhcp.Start();
+            try
+            {
+                StartOnLoopback();
+                // An adapter on DHCP lists its own servers or its gateway instead of detecting.
+                TCPIPNetworkInfo loopback = Router.GetNetworkInterfaceData().Cast<NetworkInfoInterfaceData>()
+                    .Select(d => d.NetInfo).OfType<TCPIPNetworkInfo>().First(n => n.IPAddr.Equals(IPAddress.Loopback));
+                if (loopback.UseDHCP)
+                    WaitFor(() => _dashboard.DHCPServerIPAddress.Length > 0);
+                else
+                    WaitFor(() => _dashboard.DHCPServerIPAddress == "127.0.0.9");
+            }
+            finally
+            {
+                dhcp.Stop();
             }
         }
 
