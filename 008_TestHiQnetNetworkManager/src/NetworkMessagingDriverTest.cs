@@ -123,7 +123,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for NetworkMessagingDriver Constructor
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void NetworkMessagingDriverConstructorTest()
         {
@@ -142,7 +142,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for AddRouteForUDPTransport
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void AddRouteForUDPTransportTest()
         {
@@ -173,7 +173,7 @@ namespace TestHiQnetNetworkManager
         ///A test for AddUDPTransportToIQTCPConnection
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void AddUDPTransportToIQTCPConnectionTest()
         {
             // Arrange
@@ -199,7 +199,7 @@ namespace TestHiQnetNetworkManager
         ///A test for AssignMessagingDelegates
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void AssignMessagingDelegatesTest()
         {
             // Arrange
@@ -219,7 +219,7 @@ namespace TestHiQnetNetworkManager
         ///A test for AssignRouterDelegates
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void AssignRouterDelegatesTest()
         {
             // Arrange
@@ -239,7 +239,7 @@ namespace TestHiQnetNetworkManager
         ///A test for DeassignMessagingDelegates
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void DeassignMessagingDelegatesTest()
         {
             // Arrange
@@ -262,7 +262,7 @@ namespace TestHiQnetNetworkManager
         ///A test for DeassignRouterDelegates
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void DeassignRouterDelegatesTest()
         {
             // Arrange
@@ -285,7 +285,7 @@ namespace TestHiQnetNetworkManager
         ///A test for GenerateSessionNo
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void GenerateSessionNoTest()
         {
             // Arrange
@@ -351,7 +351,7 @@ namespace TestHiQnetNetworkManager
         ///A test for SafeOpenTCPConnection
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void SafeOpenTCPConnectionTest()
         {
             // Arrange
@@ -376,7 +376,7 @@ namespace TestHiQnetNetworkManager
         ///A test for SendStartSessionCommand
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void SendStartSessionCommandTest()
         {
             // Arrange
@@ -404,7 +404,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for SendStartupGetAttrProtocol
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void SendStartupGetAttrProtocolTest()
         {
@@ -429,7 +429,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for TermNetworkConnections
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void TermNetworkConnectionsTest()
         {
@@ -462,7 +462,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveDisco
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveDiscoTest()
         {
             // Arrange
@@ -498,7 +498,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for _messaging_ReceiveDiscoInfo
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void _messaging_ReceiveDiscoInfoTest()
         {
@@ -534,7 +534,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveGetAttributes
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveGetAttributesTest()
         {
             // Arrange
@@ -575,7 +575,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveGetAttributesInfo
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveGetAttributesInfoTest()
         {
             // Arrange
@@ -648,7 +648,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveGetNetworkInfo
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveGetNetworkInfoTest()
         {
             // Arrange
@@ -716,7 +716,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveGetNetworkInfoRequest
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveGetNetworkInfoRequestTest()
         {
             // Arrange
@@ -757,7 +757,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveGoodbye
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveGoodbyeTest()
         {
             // Arrange
@@ -792,7 +792,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _messaging_ReceiveHelloError
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _messaging_ReceiveHelloErrorTest()
         {
             // Arrange
@@ -833,7 +833,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for _messaging_ReceiveHelloInfo
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void _messaging_ReceiveHelloInfoTest()
         {
@@ -876,7 +876,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for _messaging_ReceiveHelloQuery
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void _messaging_ReceiveHelloQueryTest()
         {
@@ -914,7 +914,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _router_NetworkConnectionActive
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _router_NetworkConnectionActiveTest()
         {
             // Arrange
@@ -955,7 +955,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for _router_NetworkConnectionInactive
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void _router_NetworkConnectionInactiveTest()
         {
@@ -989,7 +989,7 @@ namespace TestHiQnetNetworkManager
         ///A test for _router_NetworkNodeAddressConflict
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void _router_NetworkNodeAddressConflictTest()
         {
             // Arrange
@@ -1019,7 +1019,7 @@ namespace TestHiQnetNetworkManager
         ///A test for NetworkingStarted
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void NetworkingStartedTest()
         {
             // Arrange
@@ -1041,7 +1041,7 @@ namespace TestHiQnetNetworkManager
         /// <summary>
         ///A test for NextSessionNo
         ///</summary>
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         [TestMethod()]
         public void NextSessionNoTest()
         {
@@ -1074,7 +1074,7 @@ namespace TestHiQnetNetworkManager
         ///A test for SendVenueDataGetAttributes
         ///</summary>
         [TestMethod()]
-        [DeploymentItem("HiQnetNetworkManager.dll")]
+        [DeploymentItem("HiQnetNetworkManager.exe")]
         public void SendVenueDataGetAttributesTest()
         {
             // Arrange
@@ -1237,7 +1237,7 @@ namespace TestHiQnetNetworkManager
 		///Does a route for the node exist?
 		///</summary>
 		[TestMethod()]
-		[DeploymentItem("HiQnetNetworkManager.dll")]
+		[DeploymentItem("HiQnetNetworkManager.exe")]
 		public void DoesUDPTransportRouteExistTest()	
 		{
 			// Arrange

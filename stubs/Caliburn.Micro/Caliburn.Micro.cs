@@ -9,6 +9,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace Caliburn.Micro
 {
@@ -188,6 +189,44 @@ namespace Caliburn.Micro
             if (element != null)
                 element.DataContext = model;
             return view;
+        }
+    }
+
+    /// <summary>
+    /// Joins a view to its view model: the view model becomes the view's DataContext, and each
+    /// named button calls the view model's parameterless method of the same name.
+    /// </summary>
+    public static class ViewModelBinder
+    {
+        public static void Bind(object viewModel, DependencyObject view, object context)
+        {
+            FrameworkElement element = view as FrameworkElement;
+            if (element != null)
+                element.DataContext = viewModel;
+            ViewAware viewAware = viewModel as ViewAware;
+            if (viewAware != null)
+                viewAware.AttachView(view);
+            foreach (Button button in NamedButtons(view))
+            {
+                MethodInfo method = viewModel.GetType().GetMethod(button.Name, Type.EmptyTypes);
+                if (method != null)
+                    button.Click += (sender, e) => method.Invoke(viewModel, null);
+            }
+        }
+
+        private static IEnumerable<Button> NamedButtons(DependencyObject parent)
+        {
+            foreach (object child in LogicalTreeHelper.GetChildren(parent))
+            {
+                DependencyObject element = child as DependencyObject;
+                if (element == null)
+                    continue;
+                Button button = element as Button;
+                if (button != null && !string.IsNullOrEmpty(button.Name))
+                    yield return button;
+                foreach (Button inner in NamedButtons(element))
+                    yield return inner;
+            }
         }
     }
 }
