@@ -36,18 +36,6 @@ namespace Infragistics.Windows.DockManager
         public event EventHandler<Events.PaneOptionsMenuOpeningEventArgs> OptionsMenuOpening;
 
         public event EventHandler<RoutedEventArgs> Closed;
-
-        protected virtual void OnOptionsMenuOpening(Events.PaneOptionsMenuOpeningEventArgs e)
-        {
-            if (OptionsMenuOpening != null)
-                OptionsMenuOpening(this, e);
-        }
-
-        protected virtual void OnClosed(RoutedEventArgs e)
-        {
-            if (Closed != null)
-                Closed(this, e);
-        }
     }
 }
 
