@@ -20,14 +20,6 @@ namespace TestHiQnetNetworkManager
             return folder;
         }
 
-        private static bool WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (!condition() && DateTime.Now < end)
-                Thread.Sleep(20);
-            return condition();
-        }
-
         [TestMethod()]
         public void LoggedEntryReachesPresenterUntilReadersStopTest()
         {
@@ -40,7 +32,7 @@ namespace TestHiQnetNetworkManager
                 TeltaNexLog.StartDBReaders();
                 TeltaNexLog.Log(12, logType.OutboundEntry, logCategory.commsCategory, logPriority.High, DateTime.Now, "Title\tone", "Line one\r\nLine two");
 
-                Assert.IsTrue(WaitFor(() => view.Items.Count == 1));
+                Wait.For(() => view.Items.Count == 1, 5);
                 ListViewItem item = view.Items[0];
                 Assert.AreEqual("12", item.SubItems[1].Text);
                 Assert.AreEqual("OutboundEntry", item.SubItems[2].Text);
@@ -74,7 +66,7 @@ namespace TestHiQnetNetworkManager
                 TeltaNexLog.StartDBReaders();
                 TeltaNexLog.Log(3, logType.StandardEntry, logCategory.generalCategory, logPriority.mediumPriority, DateTime.Now, "Shown", "in the viewer");
 
-                Assert.IsTrue(WaitFor(() => { Application.DoEvents(); return viewer.LogViewCtrl.Items.Count == 1; }));
+                Wait.For(() => { Application.DoEvents(); return viewer.LogViewCtrl.Items.Count == 1; }, 5);
                 Assert.IsTrue(viewer.Visible);
                 Assert.AreEqual("Shown", viewer.LogViewCtrl.Items[0].SubItems[5].Text);
             }

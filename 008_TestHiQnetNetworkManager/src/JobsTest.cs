@@ -56,14 +56,6 @@ namespace TestHiQnetNetworkManager
             return _devices.Devices.Single(d => d.SerialNumber == serial);
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition() && DateTime.Now < end)
-                Thread.Sleep(50);
-            Assert.IsTrue(condition());
-        }
-
         /// <summary>
         /// Delivers one message at a time, as the program's Dispatcher does: with no dispatcher,
         /// the network threads publish at once.
@@ -117,8 +109,8 @@ namespace TestHiQnetNetworkManager
             right.Start();
             try
             {
-                WaitFor(() => _devices.Devices.Count == 2 && _devices.Devices.All(d => d.DeviceName != null && d.DeviceName != "?"
-                    && d.DeviceStatus == DeviceStatus.DiscoveredStatus));
+                Wait.For(() => _devices.Devices.Count == 2 && _devices.Devices.All(d => d.DeviceName != null && d.DeviceName != "?"
+                    && d.DeviceStatus == DeviceStatus.DiscoveredStatus), 20);
                 DevicesModel first = _devices.Devices.Single(d => d.NodeID == 7);
                 DevicesModel second = _devices.Devices.Single(d => d.NodeID == 8);
                 Assert.AreEqual("Left", first.DeviceName);
@@ -151,9 +143,9 @@ namespace TestHiQnetNetworkManager
                 TCPIPNetworkInfo loopback = Router.GetNetworkInterfaceData().Cast<NetworkInfoInterfaceData>()
                     .Select(d => d.NetInfo).OfType<TCPIPNetworkInfo>().First(n => n.IPAddr.Equals(IPAddress.Loopback));
                 if (loopback.UseDHCP)
-                    WaitFor(() => _dashboard.DHCPServerIPAddress.Length > 0);
+                    Wait.For(() => _dashboard.DHCPServerIPAddress.Length > 0, 20);
                 else
-                    WaitFor(() => _dashboard.DHCPServerIPAddress == "127.0.0.9");
+                    Wait.For(() => _dashboard.DHCPServerIPAddress == "127.0.0.9", 20);
             }
             finally
             {

@@ -34,13 +34,6 @@ namespace TestHiQnetNetworkManager
             return messaging;
         }
 
-        private static object[] Next(BlockingCollection<object[]> received)
-        {
-            object[] item;
-            Assert.IsTrue(received.TryTake(out item, 5000), "no event raised");
-            return item;
-        }
-
         private static IQFRAME Frame(METHODS method, IQNetAddress src, ushort flags, IQPayload payload)
         {
             IQFRAME frame = new IQFRAME();
@@ -73,19 +66,19 @@ namespace TestHiQnetNetworkManager
 
                 m.SendCustomMessage(Frame(METHODS.IQNETWORK_DISCO, Device, FLAGS.IQMSGFLAG_INFORMATION,
                     new M_IQDATA_DISCO { Node = 7, Cost = 1, Guid = serial, MaxMessageSize = 1472, KeepAlivePeriod = 10000, NetworkID = 1, NetInfo = DeviceNet }));
-                object[] e = Next(got);
+                object[] e = Wait.Next(got, 5);
                 Assert.AreEqual((ushort)7, e[0]);
                 Assert.AreEqual(serial, e[1]);
                 Assert.AreEqual(DeviceNet.ToString(), e[2].ToString());
                 Assert.AreEqual(1472u, e[3]);
 
                 m.SendHello(Me, 77);
-                CollectionAssert.AreEqual(new object[] { "query", (ushort)77 }, Next(got));
+                CollectionAssert.AreEqual(new object[] { "query", (ushort)77 }, Wait.Next(got, 5));
                 m.SendHelloInfo(Me, 5, 6);
-                CollectionAssert.AreEqual(new object[] { "info", (ushort)5 }, Next(got));
+                CollectionAssert.AreEqual(new object[] { "info", (ushort)5 }, Wait.Next(got, 5));
 
                 m.SendGetAttributes(new ushort[] { 0, 1, 23 }, Me, Device, 0);
-                e = Next(got);
+                e = Wait.Next(got, 5);
                 CollectionAssert.AreEqual(new ushort[] { 0, 1, 23 }, (ushort[])e[0]);
                 Assert.AreEqual(Device, e[1]);
 
@@ -96,7 +89,7 @@ namespace TestHiQnetNetworkManager
                     new ATTRIB_DATA(eNmAttributes.NM_DEVICE_STATE, eSvValueTypes.eSV_Uint32, (uint)254),
                     new ATTRIB_DATA(eNmAttributes.VENUE_NM_CONTAINER_POSITION, eSvValueTypes.eSV_Uint16, (ushort)99)
                 }, Me, Device, 0);
-                ATTRIB_DATA[] values = (ATTRIB_DATA[])(object)Next(got);
+                ATTRIB_DATA[] values = (ATTRIB_DATA[])(object)Wait.Next(got, 5);
                 Assert.AreEqual((ushort)eNmAttributes.NM_NAME, values[0].ID);
                 Assert.AreEqual("Amp", values[0].Val);
                 CollectionAssert.AreEqual(serial.Guid, (byte[])values[1].Val);
@@ -104,23 +97,23 @@ namespace TestHiQnetNetworkManager
                 Assert.AreEqual((ushort)99, (ushort)values[3].Val);
 
                 m.SendGetNetworkInfo(serial, new ArrayList { new NetworkInfoInterfaceData(1472, 1, DeviceNet) }, Me);
-                e = Next(got);
+                e = Wait.Next(got, 5);
                 Assert.AreEqual(serial, e[0]);
                 NetworkInfoInterfaceData adapter = (NetworkInfoInterfaceData)((ArrayList)e[1])[0];
                 Assert.AreEqual((byte)1, adapter.NetworkID);
                 Assert.AreEqual(DeviceNet.ToString(), adapter.NetInfo.ToString());
 
                 m.SendSetAddress(serial.Guid, 42, NETWORK_ID.ANY, DeviceNet, Me, Device, 0);
-                e = Next(got);
+                e = Wait.Next(got, 5);
                 CollectionAssert.AreEqual(serial.Guid, (byte[])e[0]);
                 Assert.AreEqual((ushort)42, e[1]);
                 Assert.AreEqual(DeviceNet.ToString(), e[2].ToString());
 
                 m.SendLocate(3000, serial, Me, Device, 0);
-                CollectionAssert.AreEqual(new object[] { (ushort)3000, serial }, Next(got));
+                CollectionAssert.AreEqual(new object[] { (ushort)3000, serial }, Wait.Next(got, 5));
 
                 m.SendGoodbye(Me);
-                Assert.AreEqual(Me, Next(got)[0]);
+                Assert.AreEqual(Me, Wait.Next(got, 5)[0]);
             }
             finally
             {
@@ -150,13 +143,13 @@ namespace TestHiQnetNetworkManager
                 IQFRAME right = Frame(METHODS.IQNETWORK_GETATTRIBUTES, Device, FLAGS.IQMSGFLAG_SESSION_NO, new M_IQDATA_GETATTRIBUTES { Attributes = new ushort[] { 2 } });
                 right.Header.SessionNo = 500;
                 m.SendCustomMessage(right);
-                CollectionAssert.AreEqual(new object[] { (ushort)2 }, Next(got));
+                CollectionAssert.AreEqual(new object[] { (ushort)2 }, Wait.Next(got, 5));
 
                 // A Hello error reaches ReceiveHelloError with the header's session number.
                 IQFRAME error = Frame(METHODS.IQNETWORK_HELLO, Device, FLAGS.IQMSGFLAG_ERROR, new M_IQDATA_HELLO());
                 error.Header.SessionNo = 31;
                 m.SendCustomMessage(error);
-                CollectionAssert.AreEqual(new object[] { "error", (ushort)31 }, Next(got));
+                CollectionAssert.AreEqual(new object[] { "error", (ushort)31 }, Wait.Next(got, 5));
 
                 // Frames to a node with a session carry the number it gave this node: here the
                 // frame loops back to this node, which checks it against the sender's session.
@@ -165,7 +158,7 @@ namespace TestHiQnetNetworkManager
                 m.SendGetAttributes(new ushort[] { 3 }, Me, Device, 0);
                 router.Sessions.SetRemoteSessionNo(APP, 500);
                 m.SendGetAttributes(new ushort[] { 4 }, Me, Device, 0);
-                CollectionAssert.AreEqual(new object[] { (ushort)4 }, Next(got));
+                CollectionAssert.AreEqual(new object[] { (ushort)4 }, Wait.Next(got, 5));
             }
             finally
             {

@@ -44,21 +44,6 @@ namespace TestHiQnetNetworkManager
             _router.CloseAllConnections();
         }
 
-        private static T Next<T>(BlockingCollection<T> received)
-        {
-            T item;
-            Assert.IsTrue(received.TryTake(out item, 10000), "nothing received");
-            return item;
-        }
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!condition() && DateTime.Now < end)
-                Thread.Sleep(20);
-            Assert.IsTrue(condition());
-        }
-
         private static Device StartDevice(string ip, ushort node, string name)
         {
             Device device = new Device(DeviceSettings.Parse(new[] { "app=127.0.0.1", "ip=" + ip, "node=" + node, "name=" + name, "class=Test Amp", "mac=02-00-00-00-00-" + node.ToString("X2") }));
@@ -90,7 +75,7 @@ namespace TestHiQnetNetworkManager
             Device device = StartDevice("127.0.0.2", 7, "Amp 1");
             try
             {
-                object[] disco = Next(discos);
+                object[] disco = Wait.Next(discos, 10);
                 Assert.AreEqual((ushort)7, disco[0]);
                 GUID_BLOCK_TYPE serial = (GUID_BLOCK_TYPE)disco[1];
                 TCPIPNetworkInfo netInfo = (TCPIPNetworkInfo)disco[2];
@@ -98,14 +83,14 @@ namespace TestHiQnetNetworkManager
                 Assert.AreEqual("02-00-00-00-00-07", MacAddress.FormatMacAddress(netInfo.MacAddr, '-'));
 
                 _messaging.SendGetAttributes(new ushort[] { 0, 1, 3, 23 }, new IQNetAddress(7), new IQNetAddress(APP), 0);
-                ATTRIB_DATA[] values = Next(attributes);
+                ATTRIB_DATA[] values = Wait.Next(attributes, 10);
                 Assert.AreEqual("Test Amp", values[0].Val);
                 Assert.AreEqual("Amp 1", values[1].Val);
                 CollectionAssert.AreEqual(serial.Guid, (byte[])values[2].Val);
                 Assert.AreEqual(0u, values[3].Val);
 
                 // The device reaches back over TCP: a route and a session exist.
-                WaitFor(() => _transport.TCPConnectionMade(7) && _router.GetNumRoutes(7) == 1);
+                Wait.For(() => _transport.TCPConnectionMade(7) && _router.GetNumRoutes(7) == 1, 10);
                 Assert.AreEqual(1, _router.Sessions.GetNumberRoutesForSession(7));
                 Assert.AreEqual(serial, _router.GetGuidForNode(7));
             }
@@ -127,16 +112,16 @@ namespace TestHiQnetNetworkManager
             Device second = StartDevice("127.0.0.3", 8, "Second");
             try
             {
-                WaitFor(() => discovered.ContainsKey(7) && discovered.ContainsKey(8));
+                Wait.For(() => discovered.ContainsKey(7) && discovered.ContainsKey(8), 10);
 
                 TCPIPNetworkInfo moved = new TCPIPNetworkInfo(new byte[] { 2, 0, 0, 0, 0, 7 }, false, IPAddress.Parse("127.0.0.4"), IPAddress.Parse("255.0.0.0"), IPAddress.Parse("127.0.0.1"));
                 _messaging.SendSetAddress(discovered[7].Guid, 9, NETWORK_ID.ANY, moved, new IQNetAddress(7), new IQNetAddress(APP), 0);
-                WaitFor(() => goodbyes.ContainsKey(7) && discovered.ContainsKey(9));
+                Wait.For(() => goodbyes.ContainsKey(7) && discovered.ContainsKey(9), 10);
                 Assert.AreEqual(discovered[7], discovered[9]);
                 Assert.IsFalse(goodbyes.ContainsKey(8));
 
                 second.Stop();
-                WaitFor(() => goodbyes.ContainsKey(8));
+                Wait.For(() => goodbyes.ContainsKey(8), 10);
             }
             finally
             {
