@@ -212,6 +212,7 @@ namespace TELTANEX.VALRIBEX.Networking
                 {
                     lastKeepalive = now;
                     SendKeepalives();
+                    _GUIConnection.Router.EndLapsedRoutes();
                 }
             }
         }

@@ -541,6 +541,18 @@ namespace TELTANEX.VALRIBEX.Networking
         }
 
         /// <summary>
+        /// Closes the node's connection, if one is up.
+        /// </summary>
+        internal void Disconnect(ushort node)
+        {
+            TcpPeer peer;
+            lock (_tcpPeers)
+                _tcpPeers.TryGetValue(node, out peer);
+            if (peer != null)
+                Drop(node, peer);
+        }
+
+        /// <summary>
         /// Closes a node's connection and gives up its route, once.
         /// </summary>
         private void Drop(ushort node, TcpPeer peer)

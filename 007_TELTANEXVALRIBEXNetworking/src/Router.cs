@@ -43,6 +43,8 @@ namespace TELTANEX.VALRIBEX.Networking
     /// the transports receive for the application, or for all nodes, are queued on the GUI
     /// connection. A disco makes or refreshes the sender's session; a route a transport reports
     /// raises NetworkConnectionActive, and its loss, when no route is left, NetworkConnectionInactive.
+    /// A node's goodbye, or three of its keep-alive periods with nothing heard from it, ends every
+    /// route to it.
     /// The router has no thread of its own: it runs on the threads that hand it frames.
     /// </summary>
     public class Router : IRouter
@@ -67,6 +69,8 @@ namespace TELTANEX.VALRIBEX.Networking
         private readonly Hashtable _startupParams;
         private GUIConnection _guiConnection;
         private GUID_BLOCK_TYPE _appGuid = new GUID_BLOCK_TYPE();
+        private readonly Dictionary<ushort, DateTime> _lastHeard = new Dictionary<ushort, DateTime>();
+        private readonly Dictionary<ushort, ushort> _keepAlivePeriods = new Dictionary<ushort, ushort>();
 
         /// <param name="startupParams">Handed to each transport's Start; may be null.</param>
         public Router(Hashtable startupParams)
@@ -279,7 +283,16 @@ namespace TELTANEX.VALRIBEX.Networking
                 }
                 _sessions.SetDiscoInfo(header.Src.node, frame, disco.NetInfo, from);
                 _sessions.SetLastDiscoSent(header.Src.node, DateTime.Now, 0);
+                lock (_lastHeard)
+                    _keepAlivePeriods[header.Src.node] = disco.KeepAlivePeriod;
             }
+            if (header.Src.node != AppNode)
+            {
+                lock (_lastHeard)
+                    _lastHeard[header.Src.node] = DateTime.Now;
+            }
+            if (header.Method == (ushort)METHODS.IQNETWORK_GOODBYE)
+                EndRoutes(header.Src.node);
             ushort dest = header.Dest.node;
             if (_guiConnection != null && (dest == AppNode || dest == 0 || dest == ushort.MaxValue))
                 _guiConnection.Put(frame);
@@ -303,27 +316,87 @@ namespace TELTANEX.VALRIBEX.Networking
 
         internal void RemoveRoute(Protocol proto, ushort node)
         {
-            byte[] guid = null;
-            foreach (IConnectionItem item in Snapshot())
-            {
-                if (item == null || item._Protocol != proto)
-                    continue;
-                for (int i = item.NodeCostItemList.Count - 1; i >= 0; i--)
-                {
-                    NodeCostItem route = (NodeCostItem)item.NodeCostItemList[i];
-                    if (route.nodeId == node)
-                    {
-                        guid = route.guid;
-                        item.NodeCostItemList.RemoveAt(i);
-                    }
-                }
-            }
+            byte[] guid = TakeRoutes(proto, node);
             if (guid == null)
                 return;
             _sessions.DecNumberRoutesForSession(node);
             NetworkConnectionInactiveHandler inactive = NetworkConnectionInactive;
             if (GetNumRoutes(node) == 0 && inactive != null)
                 inactive(node, new GUID_BLOCK_TYPE(guid));
+        }
+
+        /// <summary>
+        /// Removes the node's routes on the transport's connections, or on every connection when
+        /// proto is null; returns the GUID of a route removed, or null when there was none.
+        /// </summary>
+        private byte[] TakeRoutes(Protocol proto, ushort node)
+        {
+            byte[] guid = null;
+            lock (_connections)
+            {
+                foreach (IConnectionItem item in _connections)
+                {
+                    if (item == null || (proto != null && item._Protocol != proto))
+                        continue;
+                    for (int i = item.NodeCostItemList.Count - 1; i >= 0; i--)
+                    {
+                        NodeCostItem route = (NodeCostItem)item.NodeCostItemList[i];
+                        if (route.nodeId == node)
+                        {
+                            guid = route.guid;
+                            item.NodeCostItemList.RemoveAt(i);
+                        }
+                    }
+                }
+            }
+            return guid;
+        }
+
+        /// <summary>
+        /// The node is gone: its TCP connections close and every route to it ends, on every
+        /// connection, with NetworkConnectionInactive raised once. It gets its routes back when it
+        /// is heard again.
+        /// </summary>
+        internal void EndRoutes(ushort node)
+        {
+            foreach (IConnectionItem item in Snapshot())
+            {
+                IQTCP tcp = item == null ? null : item._Protocol as IQTCP;
+                if (tcp != null)
+                    tcp.Disconnect(node);
+            }
+            byte[] guid = TakeRoutes(null, node);
+            _sessions.SetNumberRoutesForSession(node, 0);
+            NetworkConnectionInactiveHandler inactive = NetworkConnectionInactive;
+            if (guid != null && inactive != null)
+                inactive(node, new GUID_BLOCK_TYPE(guid));
+        }
+
+        /// <summary>
+        /// Ends the routes of each node not heard from for three of its keep-alive periods; a
+        /// node whose disco asked for no keep-alive (period 0) does not lapse.
+        /// </summary>
+        internal void EndLapsedRoutes()
+        {
+            List<ushort> lapsed = new List<ushort>();
+            lock (_lastHeard)
+            {
+                foreach (KeyValuePair<ushort, DateTime> heard in _lastHeard)
+                {
+                    ushort period;
+                    if (!_keepAlivePeriods.TryGetValue(heard.Key, out period))
+                        period = REQUESTED_KEEP_ALIVE_RATE;
+                    if (period != 0 && heard.Value.AddMilliseconds(3 * period) < DateTime.Now)
+                        lapsed.Add(heard.Key);
+                }
+                foreach (ushort node in lapsed)
+                    _lastHeard.Remove(node);
+            }
+            foreach (ushort node in lapsed)
+            {
+                if (GetNumRoutes(node) > 0)
+                    EndRoutes(node);
+            }
         }
 
         /// <summary>

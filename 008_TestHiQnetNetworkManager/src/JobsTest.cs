@@ -132,6 +132,27 @@ namespace TestHiQnetNetworkManager
         }
 
         [TestMethod()]
+        public void DevicesThatLeaveLeaveDiscoveredOverLoopbackTest()
+        {
+            StartOnLoopback();
+            Device leaving = new Device(DeviceSettings.Parse(new[] { "ip=127.0.0.4", "node=9" }));
+            Device switchedOff = new Device(DeviceSettings.Parse(new[] { "ip=127.0.0.5", "node=10" }));
+            leaving.Start();
+            switchedOff.Start();
+            Wait.For(() => _devices.Devices.Count == 2 && _devices.Devices.All(d => d.DeviceStatus == DeviceStatus.DiscoveredStatus), 20);
+
+            // A device switched off says no goodbye: its stack just stops and its sockets close.
+            PrivateObject off = new PrivateObject(switchedOff);
+            ((IQMessaging)off.GetField("_messaging")).Stop();
+            ((Router)off.GetField("_router")).CloseAllConnections();
+            leaving.Stop();
+            Wait.For(() => _devices.Devices.Single(d => d.NodeID == 9).DeviceStatus != DeviceStatus.DiscoveredStatus, 5);
+            Assert.AreEqual(DeviceStatus.DiscoveredStatus, _devices.Devices.Single(d => d.NodeID == 10).DeviceStatus);
+            // Three keep-alive periods of silence end its routes.
+            Wait.For(() => _devices.Devices.Single(d => d.NodeID == 10).DeviceStatus != DeviceStatus.DiscoveredStatus, 3 * Router.REQUESTED_KEEP_ALIVE_RATE / 1000 + 5);
+        }
+
+        [TestMethod()]
         public void DHCPServerIsDetectedOnLoopbackTest()
         {
             DHCPServerStandIn.Server dhcp = new DHCPServerStandIn.Server(IPAddress.Parse("127.0.0.9"), IPAddress.Parse("255.0.0.0"), 3600);
