@@ -3,7 +3,7 @@
 // way a device does. It announces itself with a disco to the manager's address, answers disco,
 // hello, get attributes and get network info, keeps the TCP connection the transport makes,
 // applies set attributes (name, venue data) and set address (new node and IP, then announces
-// again), reports locate and reset on its console, and says goodbye when it stops.
+// again), reports name, container, locate and reset on its console, and says goodbye when it stops.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,6 +34,7 @@ namespace HiQnetDevice
         public string Class = "HiQnet Device";
         public string Version = "1.0.0";
         public string Password = string.Empty;
+        public string Container = string.Empty;
 
         public static DeviceSettings Parse(string[] args)
         {
@@ -56,6 +57,7 @@ namespace HiQnetDevice
                     case "class": settings.Class = value; break;
                     case "version": settings.Version = value; break;
                     case "password": settings.Password = value; break;
+                    case "container": settings.Container = value; break;
                     default: throw new ArgumentException("Unknown argument " + arg);
                 }
             }
@@ -82,13 +84,14 @@ namespace HiQnetDevice
         private Router _router;
         private IQMessaging _messaging;
         private IQTCP _transport;
-        private byte[] _venueData = new VenueData().Serialize();
+        private byte[] _venueData;
         private DateTime _locateUntil = DateTime.MinValue;
         private ushort _appNode = BROADCAST;
 
         public Device(DeviceSettings settings)
         {
             _settings = settings;
+            _venueData = new VenueData { ContainerName = settings.Container }.Serialize();
         }
 
         public ushort Node
@@ -236,20 +239,26 @@ namespace HiQnetDevice
                     Report("NAME " + _settings.Name);
                 }
                 else if (attribute.ID == (ushort)eNmAttributes.NM_ATTRIB_VENUE_DATA)
+                {
                     _venueData = (byte[])attribute.Val;
+                    VenueData venue = new VenueData();
+                    venue.Deserialize(_venueData);
+                    Report("CONTAINER " + venue.ContainerName);
+                }
             }
         }
 
         /// <summary>
         /// Takes the new node and IP address when the serial number is this device's, then starts
-        /// again from them and announces itself.
+        /// again from them and announces itself. The node and IP address it already has are
+        /// taken without starting again.
         /// </summary>
         private void SetAddress(byte[] serialNumber, ushort node, byte networkID, INetInfo netInfo, IQNetAddress dest, IQNetAddress src, ushort flags)
         {
-            if (!IsMine(serialNumber) || node == 0)
+            TCPIPNetworkInfo tcp = netInfo as TCPIPNetworkInfo;
+            if (!IsMine(serialNumber) || node == 0 || (node == _settings.Node && (tcp == null || tcp.IPAddr.ToString() == _settings.Ip)))
                 return;
             _settings.Node = node;
-            TCPIPNetworkInfo tcp = netInfo as TCPIPNetworkInfo;
             if (tcp != null)
             {
                 _settings.Ip = tcp.IPAddr.ToString();
