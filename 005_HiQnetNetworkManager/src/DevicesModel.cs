@@ -90,6 +90,7 @@ namespace HiQnetNetworkManager
 				{
 					_isDHCP = value;
 					NotifyOfPropertyChange(() => IsDHCP);
+					NotifyOfPropertyChange(() => IsDHCPOrIsLocked);
 					IsDirtyIsDHCP = true;
 				}
 			}
@@ -895,6 +896,7 @@ namespace HiQnetNetworkManager
 		public bool SetUserAdminPassword(string password)
 		{
 			_userAdminPassword = hashPassword(password);
+			NotifyOfPropertyChange(() => IsDHCPOrIsLocked);
 
 			return (IsLocked == false);
 		}
@@ -969,6 +971,7 @@ namespace HiQnetNetworkManager
 			if (message.AdminPasswordSet == true)
 			{
 				_deviceAdminPassword = message.AdminPassword;
+				NotifyOfPropertyChange(() => IsDHCPOrIsLocked);
 			}
 
 			if (message.ClassNameSet == true)
