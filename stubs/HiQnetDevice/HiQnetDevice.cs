@@ -3,7 +3,8 @@
 // way a device does. It announces itself with a disco to the manager's address, answers disco,
 // hello, get attributes and get network info, keeps the TCP connection the transport makes,
 // applies set attributes (name, venue data) and set address (new node and IP, then announces
-// again), reports name, container, locate and reset on its console, and says goodbye when it stops.
+// again), reports name, container, locate and reset on its console, and says goodbye when it
+// stops.
 using System;
 using System.Collections;
 using System.Collections.Generic;
