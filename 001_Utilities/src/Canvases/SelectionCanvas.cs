@@ -41,8 +41,8 @@ namespace Utilities.Canvases
         /// </summary>
         static SelectionCanvas()
         {
-            // The default collection is shared by every SelectionCanvas that never sets
-            // SelectedItems, so such canvases share one selection.
+            // Each SelectionCanvas replaces this default with its own collection in its
+            // constructor, so canvases do not share one selection.
             SelectedItemsProperty = DependencyProperty.Register(
                 "SelectedItems", typeof(ObservableCollection<ISelectable>),
                 typeof(SelectionCanvas),
@@ -59,6 +59,7 @@ namespace Utilities.Canvases
         public SelectionCanvas()
         {
             Background = Brushes.Transparent;
+            SetCurrentValue(SelectedItemsProperty, new ObservableCollection<ISelectable>());
         }
 
         public static Color SelectionColor
@@ -318,9 +319,8 @@ namespace Utilities.Canvases
         {
             item.IsSelected = state;
 
-            // An item not yet listed is added even when state is false, so it is listed while
-            // deselected and is only removed on a later call that deselects it.
-            if (!SelectedItems.Contains(item))
+            // An item not yet listed is added only when it is selected.
+            if (item.IsSelected && !SelectedItems.Contains(item))
             {
                 SelectedItems.Add(item);
             }
