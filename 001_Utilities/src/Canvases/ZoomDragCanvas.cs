@@ -162,13 +162,13 @@ namespace Utilities.Canvases
                 if (fe != null)
                 {
                     fe.Measure(constraint);
-                    maxX = Math.Max(maxX, Canvas.GetLeft(fe) + fe.DesiredSize.Width);
-                    maxY = Math.Max(maxY, Canvas.GetTop(fe) + fe.DesiredSize.Height);
+                    maxX = Math.Max(maxX, (Double.IsNaN(Canvas.GetLeft(fe)) ? 0 : Canvas.GetLeft(fe)) + fe.DesiredSize.Width);
+                    maxY = Math.Max(maxY, (Double.IsNaN(Canvas.GetTop(fe)) ? 0 : Canvas.GetTop(fe)) + fe.DesiredSize.Height);
                 }
             }
 
-            // A child with no Canvas.Left or Canvas.Top set yields NaN, which Math.Max carries
-            // through; the extent falls back to 0 rather than returning a NaN size to layout.
+            // A child with no Canvas.Left or Canvas.Top set is measured from 0; any other NaN or
+            // infinite extent falls back to 0 rather than returning such a size to layout.
             if (Double.IsNaN(maxX) || Double.IsInfinity(maxX))
             {
                 maxX = 0;
