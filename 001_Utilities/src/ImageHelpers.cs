@@ -32,13 +32,14 @@ namespace Utilities
 
 		public static byte[] BufferFromImage (BitmapImage imageSource)
 			{
-			// Returns null if the image was not loaded from a stream; the reader reads from the
-			// current position, and disposing it closes the source stream.
+			// Returns null if the image was not loaded from a stream; the stream is read from the
+			// start and left open.
 			Stream stream = imageSource.StreamSource;
 			byte[] buffer = null;
 			if (stream != null && stream.Length > 0)
 				{
-				using (BinaryReader br = new BinaryReader (stream))
+				stream.Position = 0;
+				using (BinaryReader br = new BinaryReader (stream, System.Text.Encoding.UTF8, true))
 					{
 					buffer = br.ReadBytes ((Int32)stream.Length);
 					}
@@ -78,7 +79,9 @@ namespace Utilities
 			encoder.Frames.Add (BitmapFrame.Create (wpfBitmap));
 			MemoryStream memory = new MemoryStream ();
 			encoder.Save (memory);
-			Bitmap dest = new Bitmap (memory);
+			Bitmap dest;
+			using (Bitmap decoded = new Bitmap (memory))
+				dest = new Bitmap (decoded);
 
 			memory.Close ();
 			memory.Dispose ();
@@ -93,9 +96,12 @@ namespace Utilities
 			BitmapImage bmp = new BitmapImage ();
 			bmp.BeginInit ();
 			MemoryStream imageStream = new MemoryStream ();
-			// The image is saved in its own format, then the stream is rewound so the BitmapImage
-			// reads it from the start.
-			gdiImage.Save (imageStream, gdiImage.RawFormat);
+			// The image is saved in its own format (PNG for in-memory bitmaps), then the stream is
+			// rewound so the BitmapImage reads it from the start.
+			System.Drawing.Imaging.ImageFormat format = gdiImage.RawFormat;
+			if (format.Guid == System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid)
+				format = System.Drawing.Imaging.ImageFormat.Png;
+			gdiImage.Save (imageStream, format);
 			imageStream.Seek(0, SeekOrigin.Begin);
 			bmp.StreamSource = imageStream;
 			bmp.EndInit ();
