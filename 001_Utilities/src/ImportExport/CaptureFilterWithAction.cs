@@ -26,7 +26,7 @@ namespace Utilities.ImportExport
          // copied unchanged.
          if (!_filterActive && !inputLine.Contains (_elementName))
             return false;
-         if (_beginElementTag.IsMatch (inputLine))
+         if (_beginElementTag.IsMatch (inputLine) && !_wholeElement.IsMatch (inputLine))
             {
             _filterActive = true;
             _capturedStrings.Clear ();
