@@ -112,11 +112,18 @@ namespace TestHiQnetNetworkManager
             capture.CaptureOnStream(Stream(xml));
             Assert.AreEqual(5, capture.CapturedStrings.Count);
             Assert.AreEqual("1", new CaptureFilter("Inner").ExtractElementValue(xml));
+            CaptureFilter inner = new CaptureFilter("Inner");
+            Assert.AreEqual("2", inner.ExtractElementValue("<Inner>1</Inner>\n<Inner>2</Inner>\n"));
+            CollectionAssert.AreEqual(new[] { "1", "2" }, inner.ExtractedStrings);
 
             CaptureFilterWithAction replace = new CaptureFilterWithAction("Block", "Name=\"x\"", lines => "  <Block Name=\"y\" />");
             MemoryStream output = replace.ApplyActionOnStream(Stream(xml));
             Assert.AreEqual("<Root>\n  <Block Name=\"y\" />\n  <Block Name=\"z\">\n  </Block>\n  <Other />\n</Root>\n",
                 Encoding.UTF8.GetString(output.ToArray()).Replace("\r\n", "\n"));
+            // A one-line element is copied as it is and starts no block.
+            string oneLine = "<Root>\n  <Block>v</Block>\n  <Other />\n</Root>\n";
+            output = new CaptureFilterWithAction("Block", "Name=\"x\"", lines => "").ApplyActionOnStream(Stream(oneLine));
+            Assert.AreEqual(oneLine, Encoding.UTF8.GetString(output.ToArray()).Replace("\r\n", "\n"));
         }
 
         [TestMethod()]

@@ -162,6 +162,8 @@ namespace Utilities.ImportExport
                      ret = m.Groups["value"].Value;
                      _extractedText.Add (m.Groups["value"].Value);
                      }
+                  inputLine = reader.ReadLine ();
+                  continue;
                   }
                }
             if (_beginElementTag.IsMatch (inputLine))
