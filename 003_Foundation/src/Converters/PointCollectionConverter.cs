@@ -17,7 +17,7 @@ namespace Foundation.Converters
             
             // The exact runtime type must match, so a class derived from
             // ObservableCollection<Point> converts to null. Any other target type also gives null.
-            if (value.GetType() == typeof(ObservableCollection<Point>) && targetType == typeof(PointCollection))
+            if (value != null && value.GetType() == typeof(ObservableCollection<Point>) && targetType == typeof(PointCollection))
             {
                 var source = (ObservableCollection<Point>) value;
                 var returnval = new PointCollection();
