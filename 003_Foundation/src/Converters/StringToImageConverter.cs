@@ -15,7 +15,7 @@ namespace Foundation.Converters
         public Object Convert(Object value, Type targetType, Object parameter, System.Globalization.CultureInfo culture)
         {
             // Non-string input gives null even when its ToString text would name a known device.
-            string source = value.ToString();
+            string source = value as string;
             if (value is string)
             {
                 return GetImageSource(source);
