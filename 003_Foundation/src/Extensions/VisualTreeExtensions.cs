@@ -219,15 +219,17 @@ namespace Foundation.Extensions
             return TryFindParent<T>(_caller, predicate);
         }
         /// <summary>
-        /// Follows only visual parents, starting above the given object. Recursion depth equals the
-        /// number of ancestors walked.
+        /// Follows visual parents, or the logical parent of a non-visual object, starting above the
+        /// given object. Recursion depth equals the number of ancestors walked.
         /// </summary>
         private static T TryFindParent<T>(DependencyObject child, Func<T, bool> predicate) where T : DependencyObject
         {
             if (child == null) return null;
 
             // VisualTreeHelper.GetParent accepts only Visual or Visual3D objects.
-            DependencyObject parentObject = VisualTreeHelper.GetParent(child);
+            DependencyObject parentObject = (child is Visual || child is System.Windows.Media.Media3D.Visual3D)
+                ? VisualTreeHelper.GetParent(child)
+                : LogicalTreeHelper.GetParent(child);
 
             if (parentObject == null) return null;
 
@@ -267,7 +269,7 @@ namespace Foundation.Extensions
             }
             else
             {
-                // If the hit element is not a T, its nearest visual ancestor of type T is used, or
+                // If the hit element is not a T, its nearest ancestor of type T is used, or
                 // null if none exists.
                 return TryFindParent<T>(element);
             }
