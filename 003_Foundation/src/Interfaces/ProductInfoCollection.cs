@@ -38,13 +38,15 @@ namespace Foundation.Interfaces
 		}
 
 		/// <summary>
-		/// Removes only from the dictionary, so the product stays in InsertOrder and still shows in
-		/// InsertOrderedCollection.
+		/// Removes the product from the dictionary and from InsertOrder.
 		/// </summary>
 		public void Remove( string productName )
 		{
 			if ( Dictionary.Contains(productName) )
+			{
+				InsertOrder.Remove( Dictionary[productName] );
 				Dictionary.Remove(productName);
+			}
 		}
 
 
