@@ -73,6 +73,10 @@ namespace Utilities
 
     public override bool Equals(object o)
     {
+      if (!(o is IQNetAddress))
+      {
+        return false;
+      }
       IQNetAddress address = (IQNetAddress)o;
       return (node == address.node && vd == address.vd && Obj == address.Obj);
     }
