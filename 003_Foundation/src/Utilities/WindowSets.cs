@@ -64,7 +64,8 @@ namespace Utilities
 
     /// <summary>
     /// The do-while checks the current node before reading, so the caller may pass a reader already
-    /// positioned on the "WindowSets" start element. Returns at that element's end tag.
+    /// positioned on the "WindowSets" start element. Returns at that element's end tag, or at the
+    /// element itself when it is empty.
     /// </summary>
     public static List<FormStateCollection> FromXml(XmlTextReader reader)
     {
@@ -91,6 +92,10 @@ namespace Utilities
                   {
                     windowNames.Add(sets, winName);
                   }
+                }
+                if (reader.IsEmptyElement)
+                {
+                  return windows;
                 }
                 break;
               case "WindowSet":
