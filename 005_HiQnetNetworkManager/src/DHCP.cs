@@ -330,6 +330,9 @@ namespace HiQnetNetworkManager
 
 			for ( int i = 0; i < options.Length; i++ )
 			{
+				while ( msg[j] == 0 )
+					j++;
+
 				options[i].FromByteArray (msg, j);
 
 				j += options[i].length + 2;
@@ -340,8 +343,10 @@ namespace HiQnetNetworkManager
 		{
 			int count = 0;
 
-			for ( int j = OPTIONS_START; j < msg.Length && msg[j] != 255; j += msg[j + 1] + 2 )
+			for ( int j = OPTIONS_START; j < msg.Length && msg[j] != 255; j += ( msg[j] == 0 ) ? 1 : msg[j + 1] + 2 )
 			{
+				if ( msg[j] == 0 )
+					continue;
 				if ( j + 2 > msg.Length || j + 2 + msg[j + 1] > msg.Length )
 					break;
 

@@ -172,6 +172,12 @@ namespace TestHiQnetNetworkManager
             {
                 dhcp.Stop();
             }
+
+            // Pad bytes (0) between a reply's options have no length byte.
+            DHCPMessage padded = new DHCPMessage();
+            padded.FromByteArray(new byte[DHCPMessage.OPTIONS_START].Concat(new byte[] { 0, 1, 4, 255, 0, 0, 0, 0, 54, 1, 9, 255 }).ToArray());
+            CollectionAssert.AreEqual(new byte[] { 1, 54 }, padded.options.Select(o => o.option).ToArray());
+            Assert.AreEqual(9, padded.options[1].value[0]);
         }
 
         [TestMethod()]
