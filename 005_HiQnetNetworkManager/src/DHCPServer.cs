@@ -112,6 +112,7 @@ namespace HiQnetNetworkManager
             {
                 lock (this)
                 {
+                    StopDetectingDHCPServers();
                     _localEP = new IPEndPoint(NetInfo.IPAddr, BOOTP_CLIENT_PORT);
                     // Binding to port 68 on the local address fails if another process already
                     // holds it; the error is reported and false returned.
