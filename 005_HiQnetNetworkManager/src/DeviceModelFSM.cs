@@ -29,6 +29,7 @@ namespace HiQnetNetworkManager
                             break;
                         case DeviceStatus.IPConflictStatus: // conflicted IP's - receiving DISCO for the first time since conflict resolved
                         case DeviceStatus.HiQnetConflictStatus: // conflicted HiQnet's - receiving DISCO for the first time since conflict resolved
+                        case DeviceStatus.LockedStatus: // locked device - receiving DISCO for the first time since unlocked
                         case DeviceStatus.DiscoveringStatus:    // retrieving attributes - receiving DISCO for the first time
                             if (device.AttributesReceived && _tcpConnectionStatus.TCPConnectionMade(device.NodeID))
                                 state = DeviceStatus.DiscoveredStatus;
