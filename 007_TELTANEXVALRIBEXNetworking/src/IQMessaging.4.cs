@@ -358,15 +358,15 @@ namespace TELTANEX.VALRIBEX.Networking
 		}
 
 		/// <summary>
-		/// These overloads do not add the information flag; only the three-argument form does.
+		/// These overloads pass through the three-argument form, which adds the information flag.
 		/// </summary>
 		public bool SendDiscoFailSafeInfo(IQNetAddress Dest)
 		{
-			return SendDiscoFailSafe(Dest, this.MyAddress, 0);
+			return SendDiscoFailSafeInfo(Dest, this.MyAddress, 0);
 		}
 		public bool SendDiscoFailSafeInfo(IQNetAddress Dest, IQNetAddress Src)
 		{
-			return SendDiscoFailSafe(Dest, Src, 0);
+			return SendDiscoFailSafeInfo(Dest, Src, 0);
 		}
 		public bool SendDiscoFailSafeInfo(IQNetAddress Dest, IQNetAddress Src, ushort Flags)
 		{
