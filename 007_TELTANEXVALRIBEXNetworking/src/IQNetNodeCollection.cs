@@ -15,14 +15,13 @@ namespace TELTANEX.VALRIBEX.Networking
         {
         }
         /// <summary>
-        /// This returns the collection itself, which is a different object from the dictionary the
-        /// methods lock.
+        /// This returns the internal dictionary, which is the same object the methods lock.
         /// </summary>
         public Object PreventUpdateLock
         {
             get
             {
-                return this;
+                return _nodes;
             }
         }
         /// <summary>
@@ -182,12 +181,15 @@ namespace TELTANEX.VALRIBEX.Networking
         public int Count(ushort nodeID)
         {
             int count = 0;
-            // This loop runs without taking the lock that the other methods use.
-            foreach (IQNetNodeKey key in _nodes.Keys)
+            // This loop takes the same lock that the other methods use.
+            lock (_nodes)
             {
-                if (key.NodeID == nodeID)
+                foreach (IQNetNodeKey key in _nodes.Keys)
                 {
-                    count++;
+                    if (key.NodeID == nodeID)
+                    {
+                        count++;
+                    }
                 }
             }
             return count;
