@@ -30,7 +30,7 @@ namespace TELTANEX.VALRIBEX.Networking
                     // At most one reassembly is in progress per source node, because the table is
                     // keyed only by node.
                     NodeInstance node = (NodeInstance)nodeHash[Frame.Header.Src.node];
-                    if (node == null)
+                    if (node == null || Frame.Header.SequenceNum == Frame.Header.MultiStartSeq)
                     {
                         // A new reassembly can only start from the part whose sequence number
                         // equals the start sequence; a later part with no record is rejected.
@@ -38,7 +38,7 @@ namespace TELTANEX.VALRIBEX.Networking
                         {
                             node = new NodeInstance(Frame.Header);
 
-                            nodeHash.Add(Frame.Header.Src.node, node);
+                            nodeHash[Frame.Header.Src.node] = node;
                         }
                         else
                         {
@@ -78,8 +78,8 @@ namespace TELTANEX.VALRIBEX.Networking
                     reply.Header.Flags |= (ushort)FLAGS.IQMSGFLAG_ACK;
                     reply.Header.Flags &= (ushort)~FLAGS.IQMSGFLAG_REQACK;
 
-					// This call is given the received header, not the reply header.
-					IQMessaging.ApplySessionNoToFrameHeader(Frame.Header);
+					// This call is given the reply header.
+					IQMessaging.ApplySessionNoToFrameHeader(reply.Header);
 
                     reply.Payload = null;
 
@@ -114,7 +114,7 @@ namespace TELTANEX.VALRIBEX.Networking
             // The header length is taken from the copied header after the multipart fields are
             // set, so it reflects the header as sent.
             max_payload -= f.Header.HeaderLen;
-            if (max_payload < 0)
+            if (max_payload <= 0)
             {
                 throw new NetworkException(NetworkException.CODES.PHY_IO_ERROR);
             }

@@ -244,6 +244,9 @@ namespace TestHiQnetNetworkManager
 
             IQFRAME whole = null;
             MultiPartMessageHandler joiner = new MultiPartMessageHandler((frame, ci) => { whole = frame; return true; });
+            // An earlier send of the message lost all but its first part; the resent one still joins.
+            byte[] first = parts[0].ToByteArray();
+            joiner.HandleMessage(IQFRAME.FromByteArray(first, first.Length), new ConnectionItem());
             foreach (IQFRAME part in parts)
             {
                 byte[] raw = part.ToByteArray();
