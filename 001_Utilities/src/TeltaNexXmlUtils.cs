@@ -389,7 +389,7 @@ namespace Utilities
                         {
                         pair.OldName = r.GetAttribute ("Name");
                         }
-                     else if (r.NodeType == XmlNodeType.Element && r.Name == "ExtraFormProperties")
+                     else if (r.NodeType == XmlNodeType.Element && r.Name == "ExtraFormProperties" && !r.IsEmptyElement)
                         {
                         while (r.Read ())
                            {
