@@ -15,254 +15,254 @@ namespace TELTANEX.VALRIBEX.Networking {
             // change can be lost. Adding null leaves the list unchanged. Adding the same handler
             // twice makes it run twice per raise.
             add {
-                this.bf += value;
+                this._receiveMultiSvGetValueString += value;
             }
             // Delegate removal takes out only the last matching entry, so a handler added twice
             // needs two removes before it stops running. Removing a handler that was never added
             // does nothing and raises no error. Once the last handler is removed the field becomes
             // null again.
             remove {
-                this.bf -= value;
+                this._receiveMultiSvGetValueString -= value;
             }
         }
 
         public event ReceiveMultiSvGetValueStringInfoHandler ReceiveMultiSvGetValueStringInfo {
 
             add {
-                this.bg += value;
+                this._receiveMultiSvGetValueStringInfo += value;
             }
             remove {
-                this.bg -= value;
+                this._receiveMultiSvGetValueStringInfo -= value;
             }
         }
 
         public event ReceiveMultiSvBumpHandler ReceiveMultiSvBump {
 
             add {
-                this.bh += value;
+                this._receiveMultiSvBump += value;
             }
             remove {
-                this.bh -= value;
+                this._receiveMultiSvBump -= value;
             }
         }
 
         public event ReceiveMultiSvBumpPercentHandler ReceiveMultiSvBumpPercent {
 
             add {
-                this.bi += value;
+                this._receiveMultiSvBumpPercent += value;
             }
             remove {
-                this.bi -= value;
+                this._receiveMultiSvBumpPercent -= value;
             }
         }
 
         public event ReceiveRequestAddressHandler ReceiveRequestAddress {
 
             add {
-                this.bj += value;
+                this._receiveRequestAddress += value;
             }
             remove {
-                this.bj -= value;
+                this._receiveRequestAddress -= value;
             }
         }
 
         public event ReceiveAddressUsedHandler ReceiveAddressUsed {
 
             add {
-                this.bk += value;
+                this._receiveAddressUsed += value;
             }
             remove {
-                this.bk -= value;
+                this._receiveAddressUsed -= value;
             }
         }
 
         public event ReceiveSetAddressHandler ReceiveSetAddress {
 
             add {
-                this.bl += value;
+                this._receiveSetAddress += value;
             }
             remove {
-                this.bl -= value;
+                this._receiveSetAddress -= value;
             }
         }
 
         public event ReceiveMultiSvGetAttributesHandler ReceiveMultiSvGetAttributes {
 
             add {
-                this.bm += value;
+                this._receiveMultiSvGetAttributes += value;
             }
             remove {
-                this.bm -= value;
+                this._receiveMultiSvGetAttributes -= value;
             }
         }
 
         public event ReceiveMultiSvGetAttributesInfoHandler ReceiveMultiSvGetAttributesInfo {
 
             add {
-                this.bn += value;
+                this._receiveMultiSvGetAttributesInfo += value;
             }
             remove {
-                this.bn -= value;
+                this._receiveMultiSvGetAttributesInfo -= value;
             }
         }
 
         public event ReceiveMultiSvSetAttributesHandler ReceiveMultiSvSetAttributes {
 
             add {
-                this.bo += value;
+                this._receiveMultiSvSetAttributes += value;
             }
             remove {
-                this.bo -= value;
+                this._receiveMultiSvSetAttributes -= value;
             }
         }
 
         public event ReceiveGetAttributesHandler ReceiveGetAttributes {
 
             add {
-                this.bp += value;
+                this._receiveGetAttributes += value;
             }
             remove {
-                this.bp -= value;
+                this._receiveGetAttributes -= value;
             }
         }
 
         public event ReceiveGetAttributesInfoHandler ReceiveGetAttributesInfo {
 
             add {
-                this.bq += value;
+                this._receiveGetAttributesInfo += value;
             }
             remove {
-                this.bq -= value;
+                this._receiveGetAttributesInfo -= value;
             }
         }
 
         public event ReceiveSetAttributesHandler ReceiveSetAttributes {
 
             add {
-                this.br += value;
+                this._receiveSetAttributes += value;
             }
             remove {
-                this.br -= value;
+                this._receiveSetAttributes -= value;
             }
         }
 
         public event ReceiveMultiSvSubscribeHandler ReceiveMultiSvSubscribe {
 
             add {
-                this.bs += value;
+                this._receiveMultiSvSubscribe += value;
             }
             remove {
-                this.bs -= value;
+                this._receiveMultiSvSubscribe -= value;
             }
         }
 
         public event ReceiveMultiSvSubscribeStringHandler ReceiveMultiSvSubscribeString {
 
             add {
-                this.bt += value;
+                this._receiveMultiSvSubscribeString += value;
             }
             remove {
-                this.bt -= value;
+                this._receiveMultiSvSubscribeString -= value;
             }
         }
 
         public event ReceiveMultiSvSubscribePercentHandler ReceiveMultiSvSubscribePercent {
 
             add {
-                this.bu += value;
+                this._receiveMultiSvSubscribePercent += value;
             }
             remove {
-                this.bu -= value;
+                this._receiveMultiSvSubscribePercent -= value;
             }
         }
 
         public event ReceiveMultiSvUnsubscribeHandler ReceiveMultiSvUnsubscribe {
 
             add {
-                this.bv += value;
+                this._receiveMultiSvUnsubscribe += value;
             }
             remove {
-                this.bv -= value;
+                this._receiveMultiSvUnsubscribe -= value;
             }
         }
 
         public event ReceiveSvSubscribeAllHandler ReceiveSvSubscribeAll {
 
             add {
-                this.bw += value;
+                this._receiveSvSubscribeAll += value;
             }
             remove {
-                this.bw -= value;
+                this._receiveSvSubscribeAll -= value;
             }
         }
 
         public event ReceiveSvSubscriptionHandler ReceiveSvSubscription {
 
             add {
-                this.bx += value;
+                this._receiveSvSubscription += value;
             }
             remove {
-                this.bx -= value;
+                this._receiveSvSubscription -= value;
             }
         }
 
         public event ReceiveSvUnsubscribeAllHandler ReceiveSvUnsubscribeAll {
 
             add {
-                this.bz += value;
+                this._receiveSvUnsubscribeAll += value;
             }
             remove {
-                this.bz -= value;
+                this._receiveSvUnsubscribeAll -= value;
             }
         }
 
         public event ReceiveSubscribeEventLogHandler ReceiveSubscribeEventLog {
 
             add {
-                this.ca += value;
+                this._receiveSubscribeEventLog += value;
             }
             remove {
-                this.ca -= value;
+                this._receiveSubscribeEventLog -= value;
             }
         }
 
         public event ReceiveEventLogSubscriptionDataHandler ReceiveEventLogSubscriptionData {
 
             add {
-                this.cc += value;
+                this._receiveEventLogSubscriptionData += value;
             }
             remove {
-                this.cc -= value;
+                this._receiveEventLogSubscriptionData -= value;
             }
         }
 
         public event ReceiveCreateVDHandler ReceiveCreateVD {
 
             add {
-                this.cd += value;
+                this._receiveCreateVD += value;
             }
             remove {
-                this.cd -= value;
+                this._receiveCreateVD -= value;
             }
         }
 
         public event ReceiveEndCreateVDHandler ReceiveEndCreateVD {
 
             add {
-                this.ce += value;
+                this._receiveEndCreateVD += value;
             }
             remove {
-                this.ce -= value;
+                this._receiveEndCreateVD -= value;
             }
         }
 
         public event ReceiveDescribeVDHandler ReceiveDescribeVD {
 
             add {
-                this.cf += value;
+                this._receiveDescribeVD += value;
             }
             remove {
-                this.cf -= value;
+                this._receiveDescribeVD -= value;
             }
         }
 

@@ -15,158 +15,158 @@ namespace TELTANEX.VALRIBEX.Networking
         /// </summary>
         public event ReceiveGetVdListHandler ReceiveGetVdList
         {
-            add { CombineHandler(ref cg, value); }
-            remove { RemoveHandler(ref cg, value); }
+            add { CombineHandler(ref _receiveGetVdList, value); }
+            remove { RemoveHandler(ref _receiveGetVdList, value); }
         }
 
         public event ReceiveGetVdListInfoHandler ReceiveGetVdListInfo
         {
-            add { CombineHandler(ref ch, value); }
-            remove { RemoveHandler(ref ch, value); }
+            add { CombineHandler(ref _receiveGetVdListInfo, value); }
+            remove { RemoveHandler(ref _receiveGetVdListInfo, value); }
         }
 
         public event ReceiveSetSvListHandler ReceiveSetSvList
         {
-            add { CombineHandler(ref cj, value); }
-            remove { RemoveHandler(ref cj, value); }
+            add { CombineHandler(ref _receiveSetSvList, value); }
+            remove { RemoveHandler(ref _receiveSetSvList, value); }
         }
 
         public event ReceiveGetSvListHandler ReceiveGetSvList
         {
-            add { CombineHandler(ref ck, value); }
-            remove { RemoveHandler(ref ck, value); }
+            add { CombineHandler(ref _receiveGetSvList, value); }
+            remove { RemoveHandler(ref _receiveGetSvList, value); }
         }
 
         public event ReceiveGetSvListInfoHandler ReceiveGetSvListInfo
         {
-            add { CombineHandler(ref cl, value); }
-            remove { RemoveHandler(ref cl, value); }
+            add { CombineHandler(ref _receiveGetSvListInfo, value); }
+            remove { RemoveHandler(ref _receiveGetSvListInfo, value); }
         }
 
         public event ReceiveGetObjectListHandler ReceiveGetObjectList
         {
-            add { CombineHandler(ref cm, value); }
-            remove { RemoveHandler(ref cm, value); }
+            add { CombineHandler(ref _receiveGetObjectList, value); }
+            remove { RemoveHandler(ref _receiveGetObjectList, value); }
         }
 
         public event ReceiveGetObjectListInfoHandler ReceiveGetObjectListInfo
         {
-            add { CombineHandler(ref cn, value); }
-            remove { RemoveHandler(ref cn, value); }
+            add { CombineHandler(ref _receiveGetObjectListInfo, value); }
+            remove { RemoveHandler(ref _receiveGetObjectListInfo, value); }
         }
 
         public event ReceiveSetObjectListHandler ReceiveSetObjectList
         {
-            add { CombineHandler(ref co, value); }
-            remove { RemoveHandler(ref co, value); }
+            add { CombineHandler(ref _receiveSetObjectList, value); }
+            remove { RemoveHandler(ref _receiveSetObjectList, value); }
         }
 
         public event ReceiveGetVdIoListHandler ReceiveGetVdIoList
         {
-            add { CombineHandler(ref cp, value); }
-            remove { RemoveHandler(ref cp, value); }
+            add { CombineHandler(ref _receiveGetVdIoList, value); }
+            remove { RemoveHandler(ref _receiveGetVdIoList, value); }
         }
 
         public event ReceiveGetVdIoListInfoHandler ReceiveGetVdIoListInfo
         {
-            add { CombineHandler(ref cq, value); }
-            remove { RemoveHandler(ref cq, value); }
+            add { CombineHandler(ref _receiveGetVdIoListInfo, value); }
+            remove { RemoveHandler(ref _receiveGetVdIoListInfo, value); }
         }
 
         public event ReceiveSetVdIoListHandler ReceiveSetVdIoList
         {
-            add { CombineHandler(ref cr, value); }
-            remove { RemoveHandler(ref cr, value); }
+            add { CombineHandler(ref _receiveSetVdIoList, value); }
+            remove { RemoveHandler(ref _receiveSetVdIoList, value); }
         }
 
         public event ReceiveGetObjIOListHandler ReceiveGetObjIOList
         {
-            add { CombineHandler(ref cs, value); }
-            remove { RemoveHandler(ref cs, value); }
+            add { CombineHandler(ref _receiveGetObjIOList, value); }
+            remove { RemoveHandler(ref _receiveGetObjIOList, value); }
         }
 
         public event ReceiveGetObjIOListInfoHandler ReceiveGetObjIOListInfo
         {
-            add { CombineHandler(ref ct, value); }
-            remove { RemoveHandler(ref ct, value); }
+            add { CombineHandler(ref _receiveGetObjIOListInfo, value); }
+            remove { RemoveHandler(ref _receiveGetObjIOListInfo, value); }
         }
 
         public event ReceiveSetObjIOListHandler ReceiveSetObjIOList
         {
-            add { CombineHandler(ref cu, value); }
-            remove { RemoveHandler(ref cu, value); }
+            add { CombineHandler(ref _receiveSetObjIOList, value); }
+            remove { RemoveHandler(ref _receiveSetObjIOList, value); }
         }
 
         public event ReceiveStoreVenueHandler ReceiveStoreVenue
         {
-            add { CombineHandler(ref cv, value); }
-            remove { RemoveHandler(ref cv, value); }
+            add { CombineHandler(ref _receiveStoreVenue, value); }
+            remove { RemoveHandler(ref _receiveStoreVenue, value); }
         }
 
         public event ReceiveRecallVenueHandler ReceiveRecallVenue
         {
-            add { CombineHandler(ref cw, value); }
-            remove { RemoveHandler(ref cw, value); }
+            add { CombineHandler(ref _receiveRecallVenue, value); }
+            remove { RemoveHandler(ref _receiveRecallVenue, value); }
         }
 
         public event ReceiveGetVenueTableHandler ReceiveGetVenueTable
         {
-            add { CombineHandler(ref cx, value); }
-            remove { RemoveHandler(ref cx, value); }
+            add { CombineHandler(ref _receiveGetVenueTable, value); }
+            remove { RemoveHandler(ref _receiveGetVenueTable, value); }
         }
 
         public event ReceiveGetVenueTableInfoHandler ReceiveGetVenueTableInfo
         {
-            add { CombineHandler(ref cy, value); }
-            remove { RemoveHandler(ref cy, value); }
+            add { CombineHandler(ref _receiveGetVenueTableInfo, value); }
+            remove { RemoveHandler(ref _receiveGetVenueTableInfo, value); }
         }
 
         public event ReceiveUnsubscribeEventLogHandler ReceiveUnsubscribeEventLog
         {
-            add { CombineHandler(ref cz, value); }
-            remove { RemoveHandler(ref cz, value); }
+            add { CombineHandler(ref _receiveUnsubscribeEventLog, value); }
+            remove { RemoveHandler(ref _receiveUnsubscribeEventLog, value); }
         }
 
         public event ReceiveRequestEventLogHandler ReceiveRequestEventLog
         {
-            add { CombineHandler(ref da, value); }
-            remove { RemoveHandler(ref da, value); }
+            add { CombineHandler(ref _receiveRequestEventLog, value); }
+            remove { RemoveHandler(ref _receiveRequestEventLog, value); }
         }
 
         public event ReceiveRequestEventLogInfoHandler ReceiveRequestEventLogInfo
         {
-            add { CombineHandler(ref db, value); }
-            remove { RemoveHandler(ref db, value); }
+            add { CombineHandler(ref _receiveRequestEventLogInfo, value); }
+            remove { RemoveHandler(ref _receiveRequestEventLogInfo, value); }
         }
 
         public event HandleCustomMessageHandler HandleCustomMessage
         {
-            add { CombineHandler(ref dc, value); }
-            remove { RemoveHandler(ref dc, value); }
+            add { CombineHandler(ref _handleCustomMessage, value); }
+            remove { RemoveHandler(ref _handleCustomMessage, value); }
         }
 
         public event ReceiveStartFlashSessionHandler ReceiveStartFlashSession
         {
-            add { CombineHandler(ref dd, value); }
-            remove { RemoveHandler(ref dd, value); }
+            add { CombineHandler(ref _receiveStartFlashSession, value); }
+            remove { RemoveHandler(ref _receiveStartFlashSession, value); }
         }
 
         public event ReceiveEndFlashSessionHandler ReceiveEndFlashSession
         {
-            add { CombineHandler(ref de, value); }
-            remove { RemoveHandler(ref de, value); }
+            add { CombineHandler(ref _receiveEndFlashSession, value); }
+            remove { RemoveHandler(ref _receiveEndFlashSession, value); }
         }
 
         public event ReceiveEndFlashSessionInfoHandler ReceiveEndFlashSessionInfo
         {
-            add { CombineHandler(ref df, value); }
-            remove { RemoveHandler(ref df, value); }
+            add { CombineHandler(ref _receiveEndFlashSessionInfo, value); }
+            remove { RemoveHandler(ref _receiveEndFlashSessionInfo, value); }
         }
 
         public event ReceiveFlashEraseHandler ReceiveFlashErase
         {
-            add { CombineHandler(ref dg, value); }
-            remove { RemoveHandler(ref dg, value); }
+            add { CombineHandler(ref _receiveFlashErase, value); }
+            remove { RemoveHandler(ref _receiveFlashErase, value); }
         }
 
         /// <summary>

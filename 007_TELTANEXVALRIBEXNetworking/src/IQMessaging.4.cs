@@ -824,21 +824,21 @@ namespace TELTANEX.VALRIBEX.Networking
         {
             // The event stores handlers in a private delegate field, so subscribing and removing
             // just combine delegates without locking.
-            add { dh += value; }
-            remove { dh -= value; }
+            add { _receiveFlashWrite += value; }
+            remove { _receiveFlashWrite -= value; }
         }
 
 		public delegate void ReceiveCableDiagInfoHandler(uint codeRevision, uint hdwCableLength, int nc0_length, int nc0_offset, int nc1_length, int nc1_offset, int d0_length, int d0_offset, int d1_length, int d1_offset, int d2_length, int d2_offset, int incomingFirstFrameStatus, int outgoingFirstFrameStatus);
         public event ReceiveCableDiagInfoHandler ReceiveCableDiagInfo
         {
-            add { di += value; }
-            remove { di -= value; }
+            add { _receiveCableDiagInfo += value; }
+            remove { _receiveCableDiagInfo -= value; }
         }
 
         public event ReceiveACKHandler ReceiveACK
         {
-            add { dj += value; }
-            remove { dj -= value; }
+            add { _receiveACK += value; }
+            remove { _receiveACK -= value; }
         }
 	}
 }

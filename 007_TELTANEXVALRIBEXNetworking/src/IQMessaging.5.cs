@@ -115,13 +115,13 @@ namespace TELTANEX.VALRIBEX.Networking
 				// subscriber is called regardless of node address.
 				if (_Synchronizer == null)
 				{
-					au(Frame.Header.Dest, Frame.Header.Src, Frame.Header.Flags, Frame.Header.SessionNo, 0);
+					ReceiveHelloError(Frame.Header.Dest, Frame.Header.Src, Frame.Header.Flags, Frame.Header.SessionNo, 0);
 				}
                 else
                 {
                     // Each subscriber is posted on its own so that subscribers tied to a node can
                     // be filtered one at a time.
-                    foreach (Delegate del in au.GetInvocationList())
+                    foreach (Delegate del in ReceiveHelloError.GetInvocationList())
                     {
                         ReceiveHelloHandler h = (ReceiveHelloHandler)del;
 

@@ -12,68 +12,60 @@ namespace TELTANEX.VALRIBEX.Networking
     public partial class IQMessaging
     {
         #region Event backing fields
-        private ReceiveMultiSvGetValueStringHandler bf;
-        private ReceiveMultiSvGetValueStringInfoHandler bg;
-        private ReceiveMultiSvBumpHandler bh;
-        private ReceiveMultiSvBumpPercentHandler bi;
-        private ReceiveRequestAddressHandler bj;
-        private ReceiveAddressUsedHandler bk;
-        private ReceiveSetAddressHandler bl;
-        private ReceiveMultiSvGetAttributesHandler bm;
-        private ReceiveMultiSvGetAttributesInfoHandler bn;
-        private ReceiveMultiSvSetAttributesHandler bo;
-        private ReceiveGetAttributesHandler bp;
-        private ReceiveGetAttributesInfoHandler bq;
-        private ReceiveSetAttributesHandler br;
-        private ReceiveMultiSvSubscribeHandler bs;
-        private ReceiveMultiSvSubscribeStringHandler bt;
-        private ReceiveMultiSvSubscribePercentHandler bu;
-        private ReceiveMultiSvUnsubscribeHandler bv;
-        private ReceiveSvSubscribeAllHandler bw;
-        private ReceiveSvSubscriptionHandler bx;
-        private ReceiveSvUnsubscribeAllHandler bz;
-        private ReceiveSubscribeEventLogHandler ca;
-        private ReceiveEventLogSubscriptionDataHandler cc;
-        private ReceiveCreateVDHandler cd;
-        private ReceiveEndCreateVDHandler ce;
-        private ReceiveDescribeVDHandler cf;
-        private ReceiveGetVdListHandler cg;
-        private ReceiveGetVdListInfoHandler ch;
-        private ReceiveSetSvListHandler cj;
-        private ReceiveGetSvListHandler ck;
-        private ReceiveGetSvListInfoHandler cl;
-        private ReceiveGetObjectListHandler cm;
-        private ReceiveGetObjectListInfoHandler cn;
-        private ReceiveSetObjectListHandler co;
-        private ReceiveGetVdIoListHandler cp;
-        private ReceiveGetVdIoListInfoHandler cq;
-        private ReceiveSetVdIoListHandler cr;
-        private ReceiveGetObjIOListHandler cs;
-        private ReceiveGetObjIOListInfoHandler ct;
-        private ReceiveSetObjIOListHandler cu;
-        private ReceiveStoreVenueHandler cv;
-        private ReceiveRecallVenueHandler cw;
-        private ReceiveGetVenueTableHandler cx;
-        private ReceiveGetVenueTableInfoHandler cy;
-        private ReceiveUnsubscribeEventLogHandler cz;
-        private ReceiveRequestEventLogHandler da;
-        private ReceiveRequestEventLogInfoHandler db;
-        private HandleCustomMessageHandler dc;
-        private ReceiveStartFlashSessionHandler dd;
-        private ReceiveEndFlashSessionHandler de;
-        private ReceiveEndFlashSessionInfoHandler df;
-        private ReceiveFlashEraseHandler dg;
-        private ReceiveFlashWriteHandler dh;
-        private ReceiveCableDiagInfoHandler di;
-        private ReceiveACKHandler dj;
-
-        /// <summary>
-        /// The subscribers of ReceiveHelloError, as RaiseHelloError reads them.
-        /// </summary>
-        private ReceiveHelloHandler au
-        {
-            get { return ReceiveHelloError; }
-        }
+        private ReceiveMultiSvGetValueStringHandler _receiveMultiSvGetValueString;
+        private ReceiveMultiSvGetValueStringInfoHandler _receiveMultiSvGetValueStringInfo;
+        private ReceiveMultiSvBumpHandler _receiveMultiSvBump;
+        private ReceiveMultiSvBumpPercentHandler _receiveMultiSvBumpPercent;
+        private ReceiveRequestAddressHandler _receiveRequestAddress;
+        private ReceiveAddressUsedHandler _receiveAddressUsed;
+        private ReceiveSetAddressHandler _receiveSetAddress;
+        private ReceiveMultiSvGetAttributesHandler _receiveMultiSvGetAttributes;
+        private ReceiveMultiSvGetAttributesInfoHandler _receiveMultiSvGetAttributesInfo;
+        private ReceiveMultiSvSetAttributesHandler _receiveMultiSvSetAttributes;
+        private ReceiveGetAttributesHandler _receiveGetAttributes;
+        private ReceiveGetAttributesInfoHandler _receiveGetAttributesInfo;
+        private ReceiveSetAttributesHandler _receiveSetAttributes;
+        private ReceiveMultiSvSubscribeHandler _receiveMultiSvSubscribe;
+        private ReceiveMultiSvSubscribeStringHandler _receiveMultiSvSubscribeString;
+        private ReceiveMultiSvSubscribePercentHandler _receiveMultiSvSubscribePercent;
+        private ReceiveMultiSvUnsubscribeHandler _receiveMultiSvUnsubscribe;
+        private ReceiveSvSubscribeAllHandler _receiveSvSubscribeAll;
+        private ReceiveSvSubscriptionHandler _receiveSvSubscription;
+        private ReceiveSvUnsubscribeAllHandler _receiveSvUnsubscribeAll;
+        private ReceiveSubscribeEventLogHandler _receiveSubscribeEventLog;
+        private ReceiveEventLogSubscriptionDataHandler _receiveEventLogSubscriptionData;
+        private ReceiveCreateVDHandler _receiveCreateVD;
+        private ReceiveEndCreateVDHandler _receiveEndCreateVD;
+        private ReceiveDescribeVDHandler _receiveDescribeVD;
+        private ReceiveGetVdListHandler _receiveGetVdList;
+        private ReceiveGetVdListInfoHandler _receiveGetVdListInfo;
+        private ReceiveSetSvListHandler _receiveSetSvList;
+        private ReceiveGetSvListHandler _receiveGetSvList;
+        private ReceiveGetSvListInfoHandler _receiveGetSvListInfo;
+        private ReceiveGetObjectListHandler _receiveGetObjectList;
+        private ReceiveGetObjectListInfoHandler _receiveGetObjectListInfo;
+        private ReceiveSetObjectListHandler _receiveSetObjectList;
+        private ReceiveGetVdIoListHandler _receiveGetVdIoList;
+        private ReceiveGetVdIoListInfoHandler _receiveGetVdIoListInfo;
+        private ReceiveSetVdIoListHandler _receiveSetVdIoList;
+        private ReceiveGetObjIOListHandler _receiveGetObjIOList;
+        private ReceiveGetObjIOListInfoHandler _receiveGetObjIOListInfo;
+        private ReceiveSetObjIOListHandler _receiveSetObjIOList;
+        private ReceiveStoreVenueHandler _receiveStoreVenue;
+        private ReceiveRecallVenueHandler _receiveRecallVenue;
+        private ReceiveGetVenueTableHandler _receiveGetVenueTable;
+        private ReceiveGetVenueTableInfoHandler _receiveGetVenueTableInfo;
+        private ReceiveUnsubscribeEventLogHandler _receiveUnsubscribeEventLog;
+        private ReceiveRequestEventLogHandler _receiveRequestEventLog;
+        private ReceiveRequestEventLogInfoHandler _receiveRequestEventLogInfo;
+        private HandleCustomMessageHandler _handleCustomMessage;
+        private ReceiveStartFlashSessionHandler _receiveStartFlashSession;
+        private ReceiveEndFlashSessionHandler _receiveEndFlashSession;
+        private ReceiveEndFlashSessionInfoHandler _receiveEndFlashSessionInfo;
+        private ReceiveFlashEraseHandler _receiveFlashErase;
+        private ReceiveFlashWriteHandler _receiveFlashWrite;
+        private ReceiveCableDiagInfoHandler _receiveCableDiagInfo;
+        private ReceiveACKHandler _receiveACK;
         #endregion
 
         /// <summary>
@@ -291,7 +283,7 @@ namespace TELTANEX.VALRIBEX.Networking
             ushort node = h.Src.node;
             if (IsACK(h.Flags))
             {
-                Raise(dj, node, h);
+                Raise(_receiveACK, node, h);
                 return;
             }
             if (IsERROR(h.Flags))
@@ -342,24 +334,24 @@ namespace TELTANEX.VALRIBEX.Networking
                     break;
                 case METHODS.IQNETWORK_GETATTRIBUTES:
                     if (info)
-                        Raise(bq, node, Decode<M_IQINFO_GETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
+                        Raise(_receiveGetAttributesInfo, node, Decode<M_IQINFO_GETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
                     else
-                        Raise(bp, node, Decode<M_IQDATA_GETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
+                        Raise(_receiveGetAttributes, node, Decode<M_IQDATA_GETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
                     break;
                 case METHODS.IQNETWORK_SETATTRIBUTES:
-                    Raise(br, node, Decode<M_IQDATA_SETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
+                    Raise(_receiveSetAttributes, node, Decode<M_IQDATA_SETATTRIBUTES>(Frame).Attributes, h.Dest, h.Src, h.Flags);
                     break;
                 case METHODS.IQNETWORK_SETADDRESS:
                 {
                     M_IQDATA_SETADDRESS m = Decode<M_IQDATA_SETADDRESS>(Frame);
-                    Raise(bl, node, m.SerialNumber, m.Node, m.NetworkID, m.NetInfo, h.Dest, h.Src, h.Flags);
+                    Raise(_receiveSetAddress, node, m.SerialNumber, m.Node, m.NetworkID, m.NetInfo, h.Dest, h.Src, h.Flags);
                     break;
                 }
                 case METHODS.IQNETWORK_REQUESTADDRESS:
-                    Raise(bj, node, Decode<M_IQDATA_REQUESTADDRESS>(Frame).Address, h.Dest, h.Src, h.Flags);
+                    Raise(_receiveRequestAddress, node, Decode<M_IQDATA_REQUESTADDRESS>(Frame).Address, h.Dest, h.Src, h.Flags);
                     break;
                 case METHODS.IQNETWORK_ADDRESSUSED:
-                    Raise(bk, node, h.Dest, h.Src, h.Flags);
+                    Raise(_receiveAddressUsed, node, h.Dest, h.Src, h.Flags);
                     break;
                 case METHODS.IQNETWORK_LOCATE:
                 {
@@ -379,7 +371,7 @@ namespace TELTANEX.VALRIBEX.Networking
                 case METHODS.IQSV_SVSUBSCRIBEALL:
                 {
                     M_IQDATA_SVSUBSCRIBEALL m = Decode<M_IQDATA_SVSUBSCRIBEALL>(Frame);
-                    Raise(bw, node, m.Address, m.Type, m.Rate, h.Dest, h.Src, h.Flags);
+                    Raise(_receiveSvSubscribeAll, node, m.Address, m.Type, m.Rate, h.Dest, h.Src, h.Flags);
                     break;
                 }
                 case METHODS.IQSV_MULTISVSET:
