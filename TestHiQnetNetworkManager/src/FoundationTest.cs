@@ -12,7 +12,7 @@ using Utilities;
 namespace TestHiQnetNetworkManager
 {
     /// <summary>
-    /// The jobs of Foundation (003) that run under Mono.
+    /// The jobs of Foundation that run under Mono.
     /// </summary>
     [TestClass()]
     public class FoundationTest

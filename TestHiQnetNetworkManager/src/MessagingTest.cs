@@ -13,9 +13,9 @@ using Utilities;
 namespace TestHiQnetNetworkManager
 {
     /// <summary>
-    /// 007's messaging: messages sent through IQMessaging come back out of its dispatch thread as
-    /// their events over a GUI connection that loops frames for this node back in memory; and the
-    /// parts of 007 that stand on their own.
+    /// TELTANEX.VALRIBEX.Networking's messaging: messages sent through IQMessaging come back out of
+    /// its dispatch thread as their events over a GUI connection that loops frames for this node
+    /// back in memory; and the parts of the library that stand on their own.
     /// </summary>
     [TestClass()]
     public class MessagingTest

@@ -30,7 +30,7 @@ namespace TestHiQnetNetworkManager
         private DashboardViewModel _dashboard;
 
         /// <summary>
-        /// The driver over 008's mocks.
+        /// The driver over the tests' mocks.
         /// </summary>
         private void StartWithMocks()
         {

@@ -17,7 +17,7 @@ using Utilities.ImportExport;
 namespace TestHiQnetNetworkManager
 {
     /// <summary>
-    /// The jobs of Utilities (001) that run under Mono.
+    /// The jobs of Utilities that run under Mono.
     /// </summary>
     [TestClass()]
     public class UtilitiesTest
