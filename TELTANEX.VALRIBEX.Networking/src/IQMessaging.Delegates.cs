@@ -263,7 +263,7 @@ namespace TELTANEX.VALRIBEX.Networking
 			// Frame.Header.Length:
 			msg[1] = (byte)Length;
 			// Frame.Header.MessageSize:
-			FourByte fb = new FourByte((int)IPAddress.HostToNetworkOrder((int)Length));
+			FourByte fb = new FourByte(IPAddress.HostToNetworkOrder(Length));
 			// The MessageSize field at offset 2 holds the full packet length, including the error
 			// text.
 			Buffer.BlockCopy(fb.ToByteArray(),0,msg,2,4);
@@ -274,7 +274,7 @@ namespace TELTANEX.VALRIBEX.Networking
 			Buffer.BlockCopy(rawPacket,12,msg,6 ,6);
 
 			// Frame.Header.ErrorCode:
-			TwoByte tb = new TwoByte((ushort)ErrorCode);
+			TwoByte tb = new TwoByte(ErrorCode);
 			Buffer.BlockCopy(tb.ToByteArray(),0,msg,18,2);
 			// Frame.Header.VersionControl
 			TwoByte tb1 = new TwoByte(VersionControl);
@@ -288,7 +288,7 @@ namespace TELTANEX.VALRIBEX.Networking
 			TwoByte tb4 = new TwoByte(StringType);
 			Buffer.BlockCopy(tb4.ToByteArray(),0,msg,25,2);
 			// Length of string to follow:
-			TwoByte tb5 = new TwoByte((ushort)ErrorLength);
+			TwoByte tb5 = new TwoByte(ErrorLength);
 			Buffer.BlockCopy(tb5.ToByteArray(),0,msg,27,2);
 			// description of error: (optional)
 			Buffer.BlockCopy(arrErrorString,0,msg,29,arrErrorString.Length);
@@ -297,7 +297,7 @@ namespace TELTANEX.VALRIBEX.Networking
 			IPAddress ip = IPAddress.Parse(inRemoteEP.Address);
 			// The reply goes to the sender's IP address on fixed port 3804, not to the port the
 			// bad packet came from.
-			IPEndPoint remoteEP = new IPEndPoint((IPAddress)ip, 3804);
+			IPEndPoint remoteEP = new IPEndPoint(ip, 3804);
 			// A new UDP socket is created for each call, so this static method works without an
 			// IQMessaging instance or a router.
 			Socket s = new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
