@@ -263,10 +263,9 @@ namespace TELTANEX.VALRIBEX.Networking
 			// Frame.Header.Length:
 			msg[1] = (byte)Length;
 			// Frame.Header.MessageSize:
-			FourByte fb = new FourByte(IPAddress.HostToNetworkOrder(Length));
 			// The MessageSize field at offset 2 holds the full packet length, including the error
 			// text.
-			Buffer.BlockCopy(fb.ToByteArray(),0,msg,2,4);
+			Buffer.BlockCopy(new FourByte(IPAddress.HostToNetworkOrder(Length)).ToByteArray(),0,msg,2,4);
 
 			// These two lines swap the order of the dest and source addressing  in the header
 			// "If Destination != 0(broadcast) and Destination != Me and Destination!=PC (but only if I can claim to be PC) then return 101. *** With swapped Destination/Source."
@@ -274,30 +273,24 @@ namespace TELTANEX.VALRIBEX.Networking
 			Buffer.BlockCopy(rawPacket,12,msg,6 ,6);
 
 			// Frame.Header.ErrorCode:
-			TwoByte tb = new TwoByte(ErrorCode);
-			Buffer.BlockCopy(tb.ToByteArray(),0,msg,18,2);
+			Buffer.BlockCopy(new TwoByte(ErrorCode).ToByteArray(),0,msg,18,2);
 			// Frame.Header.VersionControl
-			TwoByte tb1 = new TwoByte(VersionControl);
-			Buffer.BlockCopy(tb1.ToByteArray(),0,msg,20,2);
+			Buffer.BlockCopy(new TwoByte(VersionControl).ToByteArray(),0,msg,20,2);
 			// Frame.Header.Method
 			msg[22] = Method;
 			// Frame.Header.Session
-			TwoByte tb3 = new TwoByte(SessionNo);
-			Buffer.BlockCopy(tb3.ToByteArray(),0,msg,23,2);
+			Buffer.BlockCopy(new TwoByte(SessionNo).ToByteArray(),0,msg,23,2);
 			// StringType:
-			TwoByte tb4 = new TwoByte(StringType);
-			Buffer.BlockCopy(tb4.ToByteArray(),0,msg,25,2);
+			Buffer.BlockCopy(new TwoByte(StringType).ToByteArray(),0,msg,25,2);
 			// Length of string to follow:
-			TwoByte tb5 = new TwoByte(ErrorLength);
-			Buffer.BlockCopy(tb5.ToByteArray(),0,msg,27,2);
+			Buffer.BlockCopy(new TwoByte(ErrorLength).ToByteArray(),0,msg,27,2);
 			// description of error: (optional)
 			Buffer.BlockCopy(arrErrorString,0,msg,29,arrErrorString.Length);
 
 			// Send back to the last message sender:
-			IPAddress ip = IPAddress.Parse(inRemoteEP.Address);
 			// The reply goes to the sender's IP address on fixed port 3804, not to the port the
 			// bad packet came from.
-			IPEndPoint remoteEP = new IPEndPoint(ip, 3804);
+			IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(inRemoteEP.Address), 3804);
 			// A new UDP socket is created for each call, so this static method works without an
 			// IQMessaging instance or a router.
 			Socket s = new Socket(AddressFamily.InterNetwork,SocketType.Dgram,ProtocolType.Udp);
