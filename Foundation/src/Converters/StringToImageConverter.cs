@@ -16,7 +16,7 @@ namespace Foundation.Converters
         {
             // Non-string input gives null even when its ToString text would name a known device.
             string source = value as string;
-            if (value is string)
+            if (source != null)
             {
                 return GetImageSource(source);
             }
