@@ -219,6 +219,14 @@ namespace Foundation
 					{
 						bwVenueData.Write(_griddedNodePosition);
 					}
+                    bwVenueData.Write(_containerId);
+                    bwVenueData.Write(_containerPosition.X);
+                    bwVenueData.Write(_containerPosition.Y);
+                    if (_version >= 3)
+                    {
+                        bwVenueData.Write((ushort)_containerType);
+                        bwVenueData.Write(_containerGuid.ToByteArray());
+                    }
                 }
                 byVenueData = msVenueData.ToArray();
             }
@@ -257,6 +265,13 @@ namespace Foundation
 						{
 							_griddedNodePosition = brVenueData.ReadUInt16();
 						}
+                        _containerId = brVenueData.ReadUInt16();
+                        _containerPosition = new Point(brVenueData.ReadInt32(), brVenueData.ReadInt32());
+                        if (_version >= 3)
+                        {
+                            _containerType = (DeviceContainerType)brVenueData.ReadUInt16();
+                            _containerGuid = new Guid(brVenueData.ReadBytes(16));
+                        }
                     }
                     catch (Exception e)
                     {

@@ -42,6 +42,8 @@ namespace TestHiQnetNetworkManager
             venue.ContainerPosition = new System.Drawing.Point(4, 6);
             venue.ContainerType = DeviceContainerType.VRack;
             venue.ContainerGuid = Guid.NewGuid();
+            Assert.IsTrue(read.Deserialize(venue.Serialize()));
+            Assert.AreEqual(venue, read);
             StringWriter text = new StringWriter();
             using (XmlTextWriter writer = new XmlTextWriter(text))
                 venue.ToXml(writer);
