@@ -684,6 +684,19 @@ namespace HiQnetNetworkManager
                                 {
                                     TeltaNexLog.Log(_localHiQnetID, logType.StandardEntry, logCategory.commsCategory, logPriority.mediumPriority, DateTime.Now, "Network failure", ex.ToString());
                                 }
+                                else
+                                {
+                                    // The reopened connection is set up as at Startup.
+                                    Protocol p = RouterFindIQTCPProtocol(tcpNetInfo.IPAddr);
+                                    if (p != null)
+                                    {
+                                        var iqtcpProto = p as IQTCP;
+                                        if (iqtcpProto != null)
+                                            iqtcpProto.TCPConnectionEstablished +=
+                                                iqtcpProto_TCPConnectionEstablished;
+                                        AddUDPTransportToIQTCPConnection(p);
+                                    }
+                                }
                             }
                         }
                     }

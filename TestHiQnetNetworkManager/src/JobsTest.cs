@@ -399,6 +399,7 @@ namespace TestHiQnetNetworkManager
             driver.Invoke("AdapterInfo_AdapterListChanged");
             Assert.IsTrue(published);
             Assert.AreEqual("127.0.0.1", ((IConnectionItem)router.Connections[0]).adapterIPAddress);
+            Assert.IsInstanceOfType(((IConnectionItem)router.Connections[1])._Protocol, typeof(UDPTransport));
         }
 
         private class Handler<T> : IHandle<T>
